@@ -1,0 +1,31 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Almerex
+{
+    public class TransparentLabel : Label
+    {
+        public TransparentLabel()
+            : base()
+        {
+            this.BackColor = Color.Transparent;
+            this.DoubleBuffered = false;
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams parms = base.CreateParams;
+                parms.ExStyle |= 0x20;
+                return parms;
+            }
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs pevent)
+        {
+            // Do nothing to block picking up the correct background
+        }
+    }
+
+}
