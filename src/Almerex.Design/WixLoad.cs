@@ -224,8 +224,13 @@ namespace Almerex.Design
 		{
 			while (_pending.Count > 0)
 			{
-				Reference reference = _pending[0];
-				_pending.RemoveAt(0);
+				AdoptAvailable();
+				if (_pending.Count == 0)
+				{
+					break;
+				}
+				Reference reference = _pending.Find(delegate (Reference r) { return r.Found != null; }) ?? _pending[0];
+				_pending.Remove(reference);
 				WixElement target = FindTarget(reference);
 				List<string> tried = new List<string>();
 				while (target == null)
@@ -250,6 +255,7 @@ namespace Almerex.Design
 					}
 					tried.Add(file);
 					LoadFragment(file, reference);
+					AdoptAvailable();
 					target = FindTarget(reference);
 				}
 				if (target != null && reference.Found != null)
@@ -261,6 +267,26 @@ namespace Almerex.Design
 					reference.Removed();
 				}
 				RaiseInitialized();
+			}
+		}
+
+		/// <summary>Resolves the FeatureRefs and DirectoryRefs whose target is there, until none is left.</summary>
+		void AdoptAvailable()
+		{
+			bool adopted = true;
+			while (adopted)
+			{
+				adopted = false;
+				foreach (Reference reference in _pending.ToArray())
+				{
+					WixElement target = reference.Found == null ? null : FindTarget(reference);
+					if (target != null)
+					{
+						_pending.Remove(reference);
+						reference.Found(target);
+						adopted = true;
+					}
+				}
 			}
 		}
 
@@ -454,7 +480,7 @@ namespace Almerex.Design
 		public static string ConvertToXml(object serializedObject, IElementSection section)
 		{
 			StringBuilder xml = new StringBuilder();
-			XmlWriterSettings settings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment };
+			XmlWriterSettings settings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true };
 			using (XmlWriter writer = XmlWriter.Create(xml, settings))
 			{
 				S.Fragment fragment = section as S.Fragment;
