@@ -257,21 +257,21 @@ namespace Almerex.Design
 		{
 		}
 
-		/// <summary>Removes a child and its data, raising ComponentRemoving/ComponentRemoved.</summary>
+		/// <summary>Removes a child and its data, then raises ComponentRemoving (Parent still set) and ComponentRemoved.</summary>
 		internal void Remove(WixElement element)
 		{
 			if (!_children.Contains(element))
 			{
 				return;
 			}
-			if (Project != null)
-			{
-				Project.OnComponentRemoving(element);
-			}
 			_children.Remove(element);
 			if (element._dataOwner != null)
 			{
 				element._dataOwner.Remove(element._data);
+			}
+			if (Project != null)
+			{
+				Project.OnComponentRemoving(element);
 			}
 			element._parent = null;
 			element._dataOwner = null;

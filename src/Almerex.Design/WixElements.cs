@@ -396,7 +396,7 @@ namespace Almerex.Design
 		}
 
 		/// <summary>The component's condition (always present; its text is empty when there is none).</summary>
-		[Browsable(false)]
+		[Category("Component"), Description("The condition under which the component is installed."), TypeConverter(typeof(ExpandableObjectConverter))]
 		public WixCondition Condition
 		{
 			get { return _condition; }
@@ -697,9 +697,21 @@ namespace Almerex.Design
 			}
 		}
 
+		[Browsable(false)]
+		public override string Id
+		{
+			get { return base.Id; }
+			set { base.Id = value; }
+		}
+
 		protected internal override bool HasUniqueId
 		{
 			get { return false; }
+		}
+
+		public override string ToString()
+		{
+			return Condition ?? "";
 		}
 	}
 

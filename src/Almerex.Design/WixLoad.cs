@@ -12,6 +12,8 @@ namespace Almerex.Design
 	/// <summary>Wix: loading, saving and the XML of elements.</summary>
 	public partial class Wix
 	{
+		List<WixElement> _announce;
+
 		#region Load
 
 		/// <summary>Loads a WiX source file (Product or Module and its Fragments).</summary>
@@ -195,6 +197,10 @@ namespace Almerex.Design
 			foreach (WixElement built in Subtree(element))
 			{
 				_built.Add(built);
+				if (_announce != null)
+				{
+					_announce.Add(built);
+				}
 				if (built is WixComponentRef || built is WixMergeRef)
 				{
 					WixElement reference = built;
@@ -346,20 +352,25 @@ namespace Almerex.Design
 		/// <summary>Inserts fragments of another file into this document (Add Existing Fragment).</summary>
 		public void InsertFileFragments(string fileName, S.Fragment[] fragments)
 		{
+			List<WixElement> added = new List<WixElement>();
 			foreach (S.Fragment fragment in fragments)
 			{
 				S.Fragment copy = (S.Fragment)Clone(fragment);
 				_document.Items.Add(copy);
-				int first = _children.Count;
 				BuildSection(copy);
-				_modified.Add(copy);
-				foreach (WixElement element in _children.GetRange(first, _children.Count - first))
+				added.AddRange(_built);
+				RaiseInitialized();
+			}
+			_announce = added;
+			ResolveReferences();
+			_announce = null;
+			foreach (WixElement element in added)
+			{
+				if (element.Parent != null && !added.Contains(element.Parent))
 				{
 					OnComponentAdded(element);
 				}
 			}
-			RaiseInitialized();
-			ResolveReferences();
 		}
 
 		#endregion
@@ -455,10 +466,7 @@ namespace Almerex.Design
 			{
 				return ((XmlNode)data).CloneNode(true);
 			}
-			XmlSerializer serializer = SerializerOf(data.GetType());
-			StringWriter text = new StringWriter();
-			serializer.Serialize(text, data);
-			object copy = serializer.Deserialize(new StringReader(text.ToString()));
+			object copy = FromXml(data.GetType(), ConvertToXml(data));
 			if (data is S.ActionSequenceType)
 			{
 				((S.ActionSequenceType)copy).Name = ((S.ActionSequenceType)data).Name;
@@ -468,6 +476,12 @@ namespace Almerex.Design
 				((S.Fragment)copy).FileName = ((S.Fragment)data).FileName;
 			}
 			return copy;
+		}
+
+		/// <summary>A data object read from its XML.</summary>
+		internal static object FromXml(Type type, string xml)
+		{
+			return SerializerOf(type).Deserialize(new StringReader(xml));
 		}
 
 		/// <summary>The XML of a data object.</summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -210,6 +211,22 @@ namespace Almerex.Tests
 		}
 
 		[Fact]
+		public void InsertedFragmentsJoinTheDocument()
+		{
+			string library = Write("lib.wxs", Library);
+			Wix wix = Load(Product);
+			List<string> added = new List<string>();
+			wix.ComponentAdded += (s, e) => added.Add(((WixElement)e.Component).Id);
+			wix.InsertFileFragments(library, Serialize.FragmentHelper.Load(library).Where(f => f.Id == "Lib").ToArray());
+
+			Assert.Equal(new[] { "Ext" }, added);
+			Assert.Equal("TARGETDIR", wix.Find<WixComponent>("Ext").Directory.Id);
+			string saved = Path.Combine(_dir, "saved.wxs");
+			wix.Save(saved);
+			Assert.Contains("<Fragment Id=\"Lib\">", File.ReadAllText(saved));
+		}
+
+		[Fact]
 		public void RemoveDropsTheReferenceFromTheModelOnly()
 		{
 			Wix wix = Load(Referencing, e => e.Action = Wix.UnresolvedReferenceAction.Remove);
@@ -278,6 +295,12 @@ namespace Almerex.Tests
 				WixElement original = wix.Enum<WixElement>().First(e => e.GetType() == type);
 				object data = original.Serialize();
 				Assert.NotSame(original.Data, data);
+				// the X11 clipboard of Mono passes data through binary serialization
+				BinaryFormatter formatter = new BinaryFormatter();
+				MemoryStream stream = new MemoryStream();
+				formatter.Serialize(stream, data);
+				stream.Position = 0;
+				data = formatter.Deserialize(stream);
 				WixElement copy = (WixElement)Activator.CreateInstance(type, data, wix);
 				((WixContainer)(original.Parent)).Add(copy);
 				Assert.NotEqual(original.Id, copy.Id);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -13,12 +14,58 @@ namespace Almerex.Design.Serialize
 		public const string Wix = "http://schemas.microsoft.com/wix/2006/wi";
 	}
 
-	/// <summary>Base of the WiX data classes: keeps the attributes no member models.</summary>
+	/// <summary>Base of the WiX data classes: keeps the attributes no member models.
+	/// Binary serialization (the clipboard) goes through the object's XML (XmlForm).</summary>
 	[Serializable]
-	public abstract class WixItem
+	public abstract class WixItem : ISerializable
 	{
 		[XmlAnyAttribute, Browsable(false)]
 		public XmlAttribute[] AnyAttr { get; set; }
+
+		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			XmlForm.Write(this, info);
+		}
+	}
+
+	/// <summary>Stands in for a data object in a binary stream: its type and XML.</summary>
+	[Serializable]
+	sealed class XmlForm : ISerializable, IObjectReference
+	{
+		readonly string _type;
+		readonly string _xml;
+		readonly string _name;
+
+		XmlForm(SerializationInfo info, StreamingContext context)
+		{
+			_type = info.GetString("Type");
+			_xml = info.GetString("Xml");
+			_name = info.GetString("Name");
+		}
+
+		internal static void Write(object data, SerializationInfo info)
+		{
+			info.SetType(typeof(XmlForm));
+			info.AddValue("Type", data.GetType().FullName);
+			info.AddValue("Xml", Wix.ConvertToXml(data));
+			info.AddValue("Name", data is ActionSequenceType ? ((ActionSequenceType)data).Name : null);
+		}
+
+		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			throw new NotSupportedException();
+		}
+
+		object IObjectReference.GetRealObject(StreamingContext context)
+		{
+			Type type = typeof(XmlForm).Assembly.GetType(_type, true);
+			object data = Wix.FromXml(type, _xml);
+			if (data is ActionSequenceType)
+			{
+				((ActionSequenceType)data).Name = _name;
+			}
+			return data;
+		}
 	}
 
 	/// <summary>The &lt;Wix&gt; root element.</summary>

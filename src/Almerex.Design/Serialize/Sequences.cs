@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
@@ -61,8 +62,17 @@ namespace Almerex.Design.Serialize
 	/// Custom, Show, ActionSequenceType (Name = element name; read as ActionModuleSequenceType)
 	/// and XmlElement (anything else).</summary>
 	[Serializable]
-	public abstract class SequenceBase : IXmlSerializable
+	public abstract class SequenceBase : IXmlSerializable, ISerializable
 	{
+		protected SequenceBase()
+		{
+		}
+
+		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			XmlForm.Write(this, info);
+		}
+
 		[Browsable(false)]
 		public List<object> Items { get; set; } = new List<object>();
 
