@@ -207,6 +207,28 @@ namespace Almerex.Design
 			}
 		}
 
+		/// <summary>Rejects an Id that isn't a WiX identifier or that another element of the kind has.</summary>
+		internal void CheckId(WixElement element, string id)
+		{
+			if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, @"^[A-Za-z_][A-Za-z0-9_.]*$"))
+			{
+				throw new ArgumentException("'" + id + "' is not a valid identifier: use letters, digits, '_' and '.', and begin with a letter or '_'.");
+			}
+			Type kind = KindOf(element);
+			foreach (WixElement other in Enum<WixElement>())
+			{
+				if (other != element && kind.IsInstanceOfType(other) && other.HasUniqueId && other.DataId == id)
+				{
+					throw new ArgumentException("Another " + kind.Name.Substring(3) + " has the Id '" + id + "'.");
+				}
+			}
+		}
+
+		static Type KindOf(WixElement element)
+		{
+			return element is WixBinary ? typeof(WixBinary) : element.GetType();
+		}
+
 		/// <summary>Before an element joins the project: ComponentAdding, and Ids made unique in its subtree.</summary>
 		internal void BeforeAdd(WixElement element)
 		{
@@ -223,7 +245,7 @@ namespace Almerex.Design
 				{
 					continue;
 				}
-				Type kind = added is WixBinary ? typeof(WixBinary) : added.GetType();
+				Type kind = KindOf(added);
 				if (existing.Exists(delegate (WixElement e) { return kind.IsInstanceOfType(e) && e.HasUniqueId && e.DataId == id; }))
 				{
 					string prefix = id.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');

@@ -40,6 +40,10 @@ namespace Almerex.Design
 				{
 					return;
 				}
+				if (Project != null && HasUniqueId)
+				{
+					Project.CheckId(this, value);
+				}
 				if (Project != null && RaisesEvents)
 				{
 					Project.Rename(this, oldId, value);

@@ -268,6 +268,8 @@ namespace Almerex.Tests
 			wix.ComponentRename += (s, e) => events.Add("rename " + e.OldName + ">" + e.NewName);
 
 			WixFeature feature = wix.RootFeatures.Single();
+			Assert.Throws<ArgumentException>(() => wix.Find<WixComponent>("Main").Id = "Other");
+			Assert.Throws<ArgumentException>(() => feature.Id = "1st");
 			feature.Title = "All";
 			wix.Find<WixComponent>("Main").Id = "Core";
 			WixProperty property = new WixProperty("P2", "2", wix);
