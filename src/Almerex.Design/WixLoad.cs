@@ -432,7 +432,21 @@ namespace Almerex.Design
 					}
 				}
 			}
-			S.FragmentHelper.Serializer.Serialize(writer, document, namespaces);
+			StringWriter text = new StringWriter();
+			S.FragmentHelper.Serializer.Serialize(text, document, namespaces);
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(text.ToString());
+			S.FragmentHelper.Restore(doc.DocumentElement);
+			if (writer.WriteState == WriteState.Start)
+			{
+				writer.WriteStartDocument();
+			}
+			foreach (XmlNode node in document.Prolog)
+			{
+				node.WriteTo(writer);
+			}
+			doc.DocumentElement.WriteTo(writer);
+			writer.Flush();
 		}
 
 		#endregion
@@ -466,7 +480,7 @@ namespace Almerex.Design
 			{
 				return ((XmlNode)data).CloneNode(true);
 			}
-			object copy = FromXml(data.GetType(), ConvertToXml(data));
+			object copy = FromXml(data.GetType(), ToXml(data, null));
 			if (data is S.ActionSequenceType)
 			{
 				((S.ActionSequenceType)copy).Name = ((S.ActionSequenceType)data).Name;
@@ -492,6 +506,25 @@ namespace Almerex.Design
 
 		/// <summary>The XML of a data object, inside its Fragment when the section is one.</summary>
 		public static string ConvertToXml(object serializedObject, IElementSection section)
+		{
+			string xml = ToXml(serializedObject, section);
+			if (!xml.Contains(S.FragmentHelper.KeptNs))
+			{
+				return xml;
+			}
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(xml);
+			S.FragmentHelper.Restore(doc.DocumentElement);
+			StringBuilder text = new StringBuilder();
+			using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true }))
+			{
+				doc.DocumentElement.WriteTo(writer);
+			}
+			return text.ToString();
+		}
+
+		/// <summary>The XML of a data object; comments and processing instructions stay stand-in elements.</summary>
+		internal static string ToXml(object serializedObject, IElementSection section)
 		{
 			StringBuilder xml = new StringBuilder();
 			XmlWriterSettings settings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true };

@@ -16,12 +16,13 @@ namespace Almerex.Tests
 {
 	public class ModelTests : IDisposable
 	{
-		const string Head = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Wix xmlns=\"http://schemas.microsoft.com/wix/2006/wi\" xmlns:util=\"http://schemas.microsoft.com/wix/UtilExtension\">";
+		const string Head = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!-- top -->\n<Wix xmlns=\"http://schemas.microsoft.com/wix/2006/wi\" xmlns:util=\"http://schemas.microsoft.com/wix/UtilExtension\">";
 
 		const string Product = Head + @"
-<!-- a comment -->
+<?define Version = ""1.0.0.0"" ?>
 <Product Id='*' Name='Test' Language='1033' Version='1.0.0.0' Manufacturer='Acme' UpgradeCode='{11111111-2222-3333-4444-555555555555}'>
   <Package InstallerVersion='200' Compressed='yes' />
+  <!-- a comment --><?include common.wxi ?>
   <Media Id='1' Cabinet='a.cab' EmbedCab='yes' />
   <Directory Id='TARGETDIR' Name='SourceDir'>
     <Directory Id='ProgramFilesFolder'>
@@ -96,17 +97,21 @@ namespace Almerex.Tests
 			return wix;
 		}
 
-		/// <summary>Elements and attributes (sorted, without xmlns declarations), ignoring whitespace and comments.</summary>
-		static string Canonical(XElement e)
+		/// <summary>Elements, attributes (sorted, without xmlns declarations), text, comments and processing instructions.</summary>
+		static string Canonical(XNode node)
 		{
+			XElement e = node as XElement;
+			if (e == null)
+			{
+				return node is XText ? ((XText)node).Value.Trim() : node.ToString();
+			}
 			var attributes = e.Attributes().Where(a => !a.IsNamespaceDeclaration).Select(a => a.Name + "=" + a.Value).OrderBy(a => a);
-			string text = string.Concat(e.Nodes().OfType<XText>().Select(t => t.Value)).Trim();
-			return "<" + e.Name + " " + string.Join(" ", attributes) + ">" + text + string.Concat(e.Elements().Select(Canonical)) + "</>";
+			return "<" + e.Name + " " + string.Join(" ", attributes) + ">" + string.Concat(e.Nodes().Select(Canonical)) + "</>";
 		}
 
 		static string CanonicalFile(string path)
 		{
-			return Canonical(XDocument.Load(path).Root);
+			return string.Concat(XDocument.Load(path).Nodes().Select(Canonical));
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
@@ -47,7 +48,7 @@ namespace Almerex.Design.Serialize
 		{
 			info.SetType(typeof(XmlForm));
 			info.AddValue("Type", data.GetType().FullName);
-			info.AddValue("Xml", Wix.ConvertToXml(data));
+			info.AddValue("Xml", Wix.ToXml(data, null));
 			info.AddValue("Name", data is ActionSequenceType ? ((ActionSequenceType)data).Name : null);
 		}
 
@@ -74,6 +75,10 @@ namespace Almerex.Design.Serialize
 	{
 		[XmlNamespaceDeclarations, Browsable(false)]
 		public XmlSerializerNamespaces Namespaces { get; set; }
+
+		/// <summary>Comments and processing instructions before the root element.</summary>
+		[XmlIgnore, Browsable(false)]
+		public List<XmlNode> Prolog { get; set; } = new List<XmlNode>();
 
 		[XmlElement("Product", typeof(Product))]
 		[XmlElement("Module", typeof(Module))]
@@ -193,12 +198,75 @@ namespace Almerex.Design.Serialize
 		internal static WixDocument Read(XmlTextReader reader)
 		{
 			reader.XmlResolver = null;
-			reader.MoveToContent();
-			if (reader.LocalName != "Wix" || reader.NamespaceURI != Xmlns.Wix)
+			XmlDocument doc = new XmlDocument();
+			doc.XmlResolver = null;
+			doc.Load(reader);
+			XmlElement root = doc.DocumentElement;
+			if (root.LocalName != "Wix" || root.NamespaceURI != Xmlns.Wix)
 			{
-				throw new FormatException("Not a WiX v3 source: the root element is <" + reader.Name + "> in namespace '" + reader.NamespaceURI + "', expected <Wix> in '" + Xmlns.Wix + "'.");
+				throw new FormatException("Not a WiX v3 source: the root element is <" + root.Name + "> in namespace '" + root.NamespaceURI + "', expected <Wix> in '" + Xmlns.Wix + "'.");
 			}
-			return (WixDocument)Serializer.Deserialize(reader);
+			Keep(root);
+			WixDocument document = (WixDocument)Serializer.Deserialize(new XmlNodeReader(root));
+			for (XmlNode node = doc.FirstChild; node != root; node = node.NextSibling)
+			{
+				if (node is XmlComment || node is XmlProcessingInstruction)
+				{
+					document.Prolog.Add(node);
+				}
+			}
+			return document;
+		}
+
+		/// <summary>The namespace of the elements that stand for comments and processing instructions
+		/// (&lt;?include?&gt;, &lt;?define?&gt;, ...) in the data, so that they keep their place.</summary>
+		internal const string KeptNs = "urn:almerex:kept";
+
+		/// <summary>Replaces the comments and processing instructions below the node by stand-in elements.</summary>
+		static void Keep(XmlNode parent)
+		{
+			foreach (XmlNode node in new List<XmlNode>(parent.ChildNodes.Cast<XmlNode>()))
+			{
+				if (node is XmlElement)
+				{
+					Keep(node);
+				}
+				else if (node is XmlComment || node is XmlProcessingInstruction)
+				{
+					XmlElement stand = parent.OwnerDocument.CreateElement(node is XmlComment ? "comment" : "pi", KeptNs);
+					if (node is XmlProcessingInstruction)
+					{
+						stand.SetAttribute("target", node.Name);
+					}
+					stand.InnerText = node.Value;
+					parent.ReplaceChild(stand, node);
+				}
+			}
+		}
+
+		/// <summary>Puts the comments and processing instructions back in place of their stand-ins.</summary>
+		internal static void Restore(XmlNode parent)
+		{
+			foreach (XmlNode node in new List<XmlNode>(parent.ChildNodes.Cast<XmlNode>()))
+			{
+				XmlElement element = node as XmlElement;
+				if (element == null)
+				{
+					continue;
+				}
+				if (element.NamespaceURI != KeptNs)
+				{
+					Restore(element);
+				}
+				else if (element.LocalName == "comment")
+				{
+					parent.ReplaceChild(parent.OwnerDocument.CreateComment(element.InnerText), element);
+				}
+				else
+				{
+					parent.ReplaceChild(parent.OwnerDocument.CreateProcessingInstruction(element.GetAttribute("target"), element.InnerText), element);
+				}
+			}
 		}
 	}
 }
