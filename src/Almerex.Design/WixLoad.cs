@@ -12,6 +12,8 @@ namespace Almerex.Design
 	/// <summary>Wix: loading, saving and the XML of elements.</summary>
 	public partial class Wix
 	{
+		List<WixElement> _announce;
+
 		#region Load
 
 		/// <summary>Loads a WiX source file (Product or Module and its Fragments).</summary>
@@ -195,6 +197,10 @@ namespace Almerex.Design
 			foreach (WixElement built in Subtree(element))
 			{
 				_built.Add(built);
+				if (_announce != null)
+				{
+					_announce.Add(built);
+				}
 				if (built is WixComponentRef || built is WixMergeRef)
 				{
 					WixElement reference = built;
@@ -224,8 +230,13 @@ namespace Almerex.Design
 		{
 			while (_pending.Count > 0)
 			{
-				Reference reference = _pending[0];
-				_pending.RemoveAt(0);
+				AdoptAvailable();
+				if (_pending.Count == 0)
+				{
+					break;
+				}
+				Reference reference = _pending.Find(delegate (Reference r) { return r.Found != null; }) ?? _pending[0];
+				_pending.Remove(reference);
 				WixElement target = FindTarget(reference);
 				List<string> tried = new List<string>();
 				while (target == null)
@@ -250,6 +261,7 @@ namespace Almerex.Design
 					}
 					tried.Add(file);
 					LoadFragment(file, reference);
+					AdoptAvailable();
 					target = FindTarget(reference);
 				}
 				if (target != null && reference.Found != null)
@@ -261,6 +273,26 @@ namespace Almerex.Design
 					reference.Removed();
 				}
 				RaiseInitialized();
+			}
+		}
+
+		/// <summary>Resolves the FeatureRefs and DirectoryRefs whose target is there, until none is left.</summary>
+		void AdoptAvailable()
+		{
+			bool adopted = true;
+			while (adopted)
+			{
+				adopted = false;
+				foreach (Reference reference in _pending.ToArray())
+				{
+					WixElement target = reference.Found == null ? null : FindTarget(reference);
+					if (target != null)
+					{
+						_pending.Remove(reference);
+						reference.Found(target);
+						adopted = true;
+					}
+				}
 			}
 		}
 
@@ -320,20 +352,25 @@ namespace Almerex.Design
 		/// <summary>Inserts fragments of another file into this document (Add Existing Fragment).</summary>
 		public void InsertFileFragments(string fileName, S.Fragment[] fragments)
 		{
+			List<WixElement> added = new List<WixElement>();
 			foreach (S.Fragment fragment in fragments)
 			{
 				S.Fragment copy = (S.Fragment)Clone(fragment);
 				_document.Items.Add(copy);
-				int first = _children.Count;
 				BuildSection(copy);
-				_modified.Add(copy);
-				foreach (WixElement element in _children.GetRange(first, _children.Count - first))
+				added.AddRange(_built);
+				RaiseInitialized();
+			}
+			_announce = added;
+			ResolveReferences();
+			_announce = null;
+			foreach (WixElement element in added)
+			{
+				if (element.Parent != null && !added.Contains(element.Parent))
 				{
 					OnComponentAdded(element);
 				}
 			}
-			RaiseInitialized();
-			ResolveReferences();
 		}
 
 		#endregion
@@ -395,7 +432,21 @@ namespace Almerex.Design
 					}
 				}
 			}
-			S.FragmentHelper.Serializer.Serialize(writer, document, namespaces);
+			StringWriter text = new StringWriter();
+			S.FragmentHelper.Serializer.Serialize(text, document, namespaces);
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(text.ToString());
+			S.FragmentHelper.Restore(doc.DocumentElement);
+			if (writer.WriteState == WriteState.Start)
+			{
+				writer.WriteStartDocument();
+			}
+			foreach (XmlNode node in document.Prolog)
+			{
+				node.WriteTo(writer);
+			}
+			doc.DocumentElement.WriteTo(writer);
+			writer.Flush();
 		}
 
 		#endregion
@@ -429,10 +480,7 @@ namespace Almerex.Design
 			{
 				return ((XmlNode)data).CloneNode(true);
 			}
-			XmlSerializer serializer = SerializerOf(data.GetType());
-			StringWriter text = new StringWriter();
-			serializer.Serialize(text, data);
-			object copy = serializer.Deserialize(new StringReader(text.ToString()));
+			object copy = FromXml(data.GetType(), ToXml(data, null));
 			if (data is S.ActionSequenceType)
 			{
 				((S.ActionSequenceType)copy).Name = ((S.ActionSequenceType)data).Name;
@@ -444,6 +492,12 @@ namespace Almerex.Design
 			return copy;
 		}
 
+		/// <summary>A data object read from its XML.</summary>
+		internal static object FromXml(Type type, string xml)
+		{
+			return SerializerOf(type).Deserialize(new StringReader(xml));
+		}
+
 		/// <summary>The XML of a data object.</summary>
 		public static string ConvertToXml(object serializedObject)
 		{
@@ -453,8 +507,27 @@ namespace Almerex.Design
 		/// <summary>The XML of a data object, inside its Fragment when the section is one.</summary>
 		public static string ConvertToXml(object serializedObject, IElementSection section)
 		{
+			string xml = ToXml(serializedObject, section);
+			if (!xml.Contains(S.FragmentHelper.KeptNs))
+			{
+				return xml;
+			}
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(xml);
+			S.FragmentHelper.Restore(doc.DocumentElement);
+			StringBuilder text = new StringBuilder();
+			using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true }))
+			{
+				doc.DocumentElement.WriteTo(writer);
+			}
+			return text.ToString();
+		}
+
+		/// <summary>The XML of a data object; comments and processing instructions stay stand-in elements.</summary>
+		internal static string ToXml(object serializedObject, IElementSection section)
+		{
 			StringBuilder xml = new StringBuilder();
-			XmlWriterSettings settings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment };
+			XmlWriterSettings settings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true };
 			using (XmlWriter writer = XmlWriter.Create(xml, settings))
 			{
 				S.Fragment fragment = section as S.Fragment;
