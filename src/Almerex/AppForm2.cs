@@ -197,7 +197,6 @@ namespace Almerex
         private static extern bool GetWindowPlacement(IntPtr hWnd, [In] ref WINDOWPLACEMENT lpwndpl);
 
         // Components
-        private IContainer                  components = null;
         private NewElementForm              _newElementForm = new NewElementForm();
         private WixFileSelectionBox         _missingElementPanel = new WixFileSelectionBox();
         private List<IElementTemplate>      _elementTemplates = new List<IElementTemplate>();

@@ -62,7 +62,7 @@ namespace Almerex.Templates.Wizards
             get { return "Select Location"; }
         }
 
-        Image IElementTemplatePropertyPage.Image
+        System.Drawing.Image IElementTemplatePropertyPage.Image
         {
             get { return null; }
         }

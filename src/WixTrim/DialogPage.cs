@@ -747,7 +747,7 @@ namespace Almerex
             this.maskEditToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("maskEditToolStripMenuItem.Image")));
             this.maskEditToolStripMenuItem.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.maskEditToolStripMenuItem.Name = "maskEditToolStripMenuItem";
-            this.maskEditToolStripMenuItem.Text = "&MaskEdit";
+            this.maskEditToolStripMenuItem.Text = "&MaskedEdit";
             this.maskEditToolStripMenuItem.Click += new System.EventHandler(this.ProjectMenu_AddDialogControl);
             // 
             // pushButtonToolStripMenuItem
