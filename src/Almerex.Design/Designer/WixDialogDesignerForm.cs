@@ -28,6 +28,8 @@ namespace Almerex.Design
 		IComponentChangeService _changes;
 		WixDialogBase _dialog;
 		bool _loaded;
+		Dictionary<Control, Point> _moving;
+		Point _moveStart;
 
 		public WixDialogDesignerForm(IWixDesignerHost host, Size gridSize)
 		{
@@ -50,6 +52,7 @@ namespace Almerex.Design
 			services.AddService(typeof(IMenuCommandService), this);
 			services.AddService(typeof(IDesignerOptionService), new DesignerOptions(_gridSize));
 			services.AddService(typeof(INameCreationService), new DesignerNames());
+			services.AddService(typeof(WixDialogDesignerForm), this);
 			_surface = new DesignSurface(services);
 			_surface.BeginLoad(new DialogLoader(this));
 			_host = (IDesignerHost)_surface.GetService(typeof(IDesignerHost));
@@ -205,7 +208,7 @@ namespace Almerex.Design
 			{
 				if (control.Data.Id == null)
 				{
-					control.Data.Id = UniqueId(control.Data.Type);
+					control.Data.Id = UniqueId(control.Site.Name);
 				}
 				Watch(control);
 				Sync(null);
@@ -243,6 +246,8 @@ namespace Almerex.Design
 			}
 			_events.OnSelectionChanged(objects.ToArray(), _selection);
 			UpdateStatus();
+			// Mono's designer draws the selection handles when the view paints
+			_dialog.Invalidate(true);
 		}
 
 		void UpdateStatus()
@@ -263,22 +268,72 @@ namespace Almerex.Design
 			ToolboxItem item = _toolbox.DeserializeToolboxItem(e.Data);
 			if (item != null)
 			{
-				Point location = _dialog.PointToClient(new Point(e.X, e.Y));
-				List<IComponent> created = new List<IComponent>();
-				foreach (IComponent component in item.CreateComponents(_host))
-				{
-					Control control = component as Control;
-					if (control != null)
-					{
-						control.Location = location;
-						_dialog.Controls.Add(control);
-						created.Add(control);
-					}
-				}
-				_toolbox.SelectedToolboxItemUsed();
-				Sync(null);
-				_selection.SetSelectedComponents(created);
+				_toolbox.SetSelectedToolboxItem(item);
+				PlaceTool(new Point(e.X, e.Y));
 			}
+		}
+
+		/// <summary>Creates the toolbox's selected tool at a point of the screen; false when no tool is selected.</summary>
+		internal bool PlaceTool(Point screen)
+		{
+			ToolboxItem item = _toolbox.GetSelectedToolboxItem();
+			if (item == null)
+			{
+				return false;
+			}
+			Point location = _dialog.PointToClient(screen);
+			location = new Point(Snap(location.X, _gridSize.Width), Snap(location.Y, _gridSize.Height));
+			List<IComponent> created = new List<IComponent>();
+			foreach (IComponent component in item.CreateComponents(_host))
+			{
+				Control control = component as Control;
+				if (control != null)
+				{
+					control.Location = location;
+					_dialog.Controls.Add(control);
+					created.Add(control);
+				}
+			}
+			_toolbox.SelectedToolboxItemUsed();
+			Sync(null);
+			_selection.SetSelectedComponents(created, SelectionTypes.Replace);
+			return true;
+		}
+
+		internal void BeginMove(Point screen)
+		{
+			_moveStart = screen;
+			_moving = new Dictionary<Control, Point>();
+			foreach (Control control in WixControls(true))
+			{
+				_moving[control] = control.Location;
+			}
+		}
+
+		/// <summary>Moves the selected controls with the mouse, the primary one on the grid; false when no move is under way.</summary>
+		internal bool MoveSelection(Point screen)
+		{
+			Control primary = _selection.PrimarySelection as Control;
+			if (_moving == null || primary == null || !_moving.ContainsKey(primary))
+			{
+				return false;
+			}
+			Point origin = _moving[primary];
+			int dx = Snap(origin.X + screen.X - _moveStart.X, _gridSize.Width) - origin.X;
+			int dy = Snap(origin.Y + screen.Y - _moveStart.Y, _gridSize.Height) - origin.Y;
+			if (primary.Location != new Point(origin.X + dx, origin.Y + dy))
+			{
+				foreach (KeyValuePair<Control, Point> moving in _moving)
+				{
+					SetProperty(moving.Key, "Location", new Point(moving.Value.X + dx, moving.Value.Y + dy));
+				}
+			}
+			return true;
+		}
+
+		internal void EndMove()
+		{
+			_moving = null;
 		}
 
 		#endregion
