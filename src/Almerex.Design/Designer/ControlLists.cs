@@ -16,6 +16,7 @@ namespace Almerex.Design
 		protected ControlItemList(IWixDesignerHost host, params string[] columns)
 		{
 			_events = host;
+			Dock = DockStyle.Fill;
 			_list.Dock = DockStyle.Fill;
 			_list.View = View.Details;
 			_list.FullRowSelect = true;

@@ -36,7 +36,7 @@ namespace Almerex.Design
 		}
 
 		readonly WixDialog _owner;
-		string _newId;
+		string _newId, _oldId;
 		bool _isOpen;
 
 		internal WixDialogBase(WixDialog owner)
@@ -59,16 +59,20 @@ namespace Almerex.Design
 		[Category("Identity"), Description("The identifier of the dialog.")]
 		public string Id
 		{
-			// a new Id set in the property grid holds until the WixDialog takes it (AppForm2's PropertyValueChanged)
+			// a new Id set in the property grid holds until the WixDialog takes a new one (AppForm2's PropertyValueChanged)
 			get
 			{
-				if (_newId == Data.Id)
+				if (_newId != null && Data.Id != _oldId)
 				{
 					_newId = null;
 				}
 				return _newId ?? Data.Id;
 			}
-			set { _newId = value; }
+			set
+			{
+				_oldId = Data.Id;
+				_newId = value;
+			}
 		}
 
 		[Browsable(false)]
