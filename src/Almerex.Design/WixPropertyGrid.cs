@@ -23,10 +23,13 @@ namespace Almerex.Design
             _styles.Add("DefaultFont", SystemFonts.DefaultFont);
 
             FieldInfo info = typeof(PropertyGrid).GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic);
-            object value = info.GetValue(this);
+            if (null != info) // Mono's PropertyGrid has no gridView; it shows a rejected value's message itself.
+            {
+                object value = info.GetValue(this);
 
-            FieldInfo info2 = info.FieldType.GetField("serviceProvider", BindingFlags.Instance | BindingFlags.NonPublic);
-            info2.SetValue(value, this);
+                FieldInfo info2 = info.FieldType.GetField("serviceProvider", BindingFlags.Instance | BindingFlags.NonPublic);
+                info2.SetValue(value, this);
+            }
         }
 
         internal void CreateTootip(Form form)

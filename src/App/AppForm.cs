@@ -276,6 +276,11 @@ namespace Almerex
             propertyGrid.SelectedObjects = objects;
         }
 
+        private T GetSelectedElement<T>(TreeView treeView) where T : WixElement
+        {
+            return treeView.SelectedNode?.Tag as T;
+        }
+
         public void OnSelectionChanged(WixElement element)
         {
             object obj = (element is WixDialog) ? ((WixDialog)element).Properties : element;

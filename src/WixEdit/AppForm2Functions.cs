@@ -569,7 +569,7 @@ namespace Almerex
                 {
                     WINDOWPLACEMENT placement = new WINDOWPLACEMENT();
                     placement.length = Marshal.SizeOf(placement);
-                    if (GetWindowPlacement(Handle, ref placement))
+                    if (Environment.OSVersion.Platform != PlatformID.Unix && GetWindowPlacement(Handle, ref placement))
                     {
                     }
 

@@ -94,6 +94,10 @@ namespace Almerex
         // So we can track updates if needed
         private TOOLINFO ti;
 
+        // Without user32 (Mono on Linux) the managed balloon ToolTip stands in for the native one.
+        private ToolTip managedTip;
+        private Control managedTool;
+
         /// <summary>
         /// Creates a new Balloon ToolTip instance.
         /// </summary>
@@ -101,6 +105,14 @@ namespace Almerex
         /// <param name="tool">The control that the balloon should popup for.</param>
         public BalloonToolTip(Control owner, Control tool)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                managedTip = new ToolTip();
+                managedTip.IsBalloon = true;
+                managedTool = tool;
+                return;
+            }
+
             // Get the handle of the control that we're doing the tool tip for.
             IntPtr toolHwnd = tool?.Handle ?? IntPtr.Zero;
 
@@ -154,6 +166,13 @@ namespace Almerex
         /// otherwise the ToolTip is not at the cursor position but in the Desktop window corner.</remarks>
         public void Show(int x, int y, string message, string title, BalooonToolTipIcon icon)
         {
+            if (null != managedTip)
+            {
+                managedTip.ToolTipTitle = title;
+                managedTip.ToolTipIcon = (ToolTipIcon)icon;
+                managedTip.Show(message, managedTool, managedTool.PointToClient(new Point(x, y)));
+                return;
+            }
             ti.lpszText = message;
             ToolTipAPI.SendMessage(this.Handle, BalloonToolTip.TTM_SETTOOLINFO, 0, ref ti);
             ToolTipAPI.SendMessage(this.Handle, BalloonToolTip.TTM_SETTITLE, (int)icon, title);
@@ -165,12 +184,22 @@ namespace Almerex
 
         public void Hide()
         {
+            if (null != managedTip)
+            {
+                managedTip.Hide(managedTool);
+                return;
+            }
             ToolTipAPI.SendMessage(this.Handle, BalloonToolTip.TTM_TRACKACTIVATE, 0, ref ti);
         }
 
         public void Close()
         {
             this.Hide();
+            if (null != managedTip)
+            {
+                managedTip.Dispose();
+                return;
+            }
             this.DestroyHandle();
         }
 
