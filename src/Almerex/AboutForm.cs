@@ -15,6 +15,7 @@ namespace Almerex
 		{
 			string title = Properties.Resources.appTitle;
 
+			this.SuspendLayout();
 			HeaderPanel header = new HeaderPanel();
 			header.Title = title;
 			header.Description = "Version " + Assembly.GetExecutingAssembly().GetName().Version;
@@ -28,6 +29,8 @@ namespace Almerex
 			ButtonRow buttons = new ButtonRow();
 			Button okButton = buttons.AddButton("okButton", "OK", DialogResult.OK);
 
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.AcceptButton = okButton;
 			this.CancelButton = okButton;
 			this.ClientSize = new Size(360, 176);
@@ -38,6 +41,7 @@ namespace Almerex
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "About " + title;
+			this.ResumeLayout(false);
 		}
 	}
 }

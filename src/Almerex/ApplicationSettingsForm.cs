@@ -33,6 +33,7 @@ namespace Almerex
 
 		private void InitializeComponent()
 		{
+			this.SuspendLayout();
 			HeaderPanel header = new HeaderPanel();
 			header.Title = "Options";
 			header.Description = "Settings kept between runs of " + Properties.Resources.appTitle + ".";
@@ -76,6 +77,8 @@ namespace Almerex
 			this.okButton = buttons.AddButton("okButton", "OK", DialogResult.OK);
 			this.okButton.Click += new EventHandler(this.okButton_Click);
 
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.AcceptButton = this.okButton;
 			this.CancelButton = cancelButton;
 			this.ClientSize = new Size(424, 306);
@@ -86,6 +89,7 @@ namespace Almerex
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Options";
+			this.ResumeLayout(false);
 		}
 
 		private NumericUpDown CreateSizeUpDown(string name, int x)

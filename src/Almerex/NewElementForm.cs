@@ -84,7 +84,7 @@ namespace Almerex
 			this.backButton.Click += new EventHandler(this.backButton_Click);
 
 			this.CancelButton = cancelButton;
-			this.ClientSize = new Size(329, 341);
+			this.ClientSize = new Size(this.templateList.Width + 24, this.header.Height + this.templateList.Height + 12 + buttons.Height);
 			this.Controls.AddRange(new Control[] { this.pagePanel, buttons, this.header });
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;

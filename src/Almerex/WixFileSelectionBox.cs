@@ -15,6 +15,7 @@ namespace Almerex
 
 		public WixFileSelectionBox()
 		{
+			this.SuspendLayout();
 			this.txtDescription = new TextBox();
 			this.txtDescription.Name = "txtDescription";
 			this.txtDescription.Multiline = true;
@@ -33,7 +34,10 @@ namespace Almerex
 			this.btnMatch.Click += new EventHandler(this.btnMatch_Click);
 
 			this.Controls.AddRange(new Control[] { this.txtDescription, this.btnMatch });
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Size = new Size(180, 120);
+			this.ResumeLayout(false);
 		}
 
 		private void btnMatch_Click(object sender, EventArgs e)

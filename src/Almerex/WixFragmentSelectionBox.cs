@@ -12,6 +12,7 @@ namespace Almerex
 
 		public WixFragmentSelectionBox()
 		{
+			this.SuspendLayout();
 			Label label = new Label();
 			label.Text = "Fragments to insert:";
 			label.Dock = DockStyle.Top;
@@ -22,7 +23,10 @@ namespace Almerex
 			this.fragmentList.Dock = DockStyle.Fill;
 
 			this.Controls.AddRange(new Control[] { this.fragmentList, label });
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Size = new Size(180, 120);
+			this.ResumeLayout(false);
 		}
 	}
 

@@ -17,6 +17,7 @@ namespace Almerex.Templates.Wizards
 
 		public FeatureOptionsPropertyPage()
 		{
+			this.SuspendLayout();
 			this.titleTextBox = new TextBox();
 			this.titleTextBox.Name = "titleTextBox";
 			this.descriptionTextBox = new TextBox();
@@ -29,7 +30,10 @@ namespace Almerex.Templates.Wizards
 			this.AddField("Title:", this.titleTextBox, 0, 20);
 			this.AddField("Description:", this.descriptionTextBox, 46, 100);
 			this.AddField("Level (0 disables the feature, 1 installs it by default):", this.levelUpDown, 168, 20);
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Size = new Size(305, 230);
+			this.ResumeLayout(false);
 		}
 
 		private void AddField(string text, Control field, int y, int height)

@@ -20,6 +20,7 @@ namespace Almerex.Templates.Wizards
 		{
 			_filter = filter;
 
+			this.SuspendLayout();
 			Label label = new Label();
 			label.Text = prompt;
 			label.SetBounds(0, 0, 305, 16);
@@ -32,7 +33,10 @@ namespace Almerex.Templates.Wizards
 			this.browseButton.Click += new EventHandler(this.browseButton_Click);
 
 			this.Controls.AddRange(new Control[] { label, this.fileTextBox, this.browseButton });
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Size = new Size(305, 230);
+			this.ResumeLayout(false);
 		}
 
 		/// <summary>

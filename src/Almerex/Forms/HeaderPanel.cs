@@ -17,6 +17,8 @@ namespace Almerex.Forms
 			this.Dock = DockStyle.Top;
 			this.Height = 58;
 			this.BackColor = SystemColors.Window;
+			this.ResizeRedraw = true;
+			this.Padding = new Padding(0, 0, 0, 1);
 
 			_picture.Dock = DockStyle.Right;
 			_picture.Width = 64;
@@ -46,7 +48,15 @@ namespace Almerex.Forms
 		public Image Picture
 		{
 			get { return _picture.Image; }
-			set { _picture.Image = value; }
+			set
+			{
+				Bitmap bitmap = value as Bitmap;
+				if (null != bitmap)
+				{
+					bitmap.MakeTransparent(Color.Magenta);
+				}
+				_picture.Image = value;
+			}
 		}
 
 		protected override void OnPaint(PaintEventArgs e)

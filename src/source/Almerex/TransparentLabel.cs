@@ -25,6 +25,8 @@ namespace Almerex
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
             // Do nothing to block picking up the correct background
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+                base.OnPaintBackground(pevent); // no WS_EX_TRANSPARENT off Windows (Mono): paint the parent's background
         }
     }
 
