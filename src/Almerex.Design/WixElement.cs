@@ -40,6 +40,10 @@ namespace Almerex.Design
 				{
 					return;
 				}
+				if (Project != null && HasUniqueId)
+				{
+					Project.CheckId(this, value);
+				}
 				if (Project != null && RaisesEvents)
 				{
 					Project.Rename(this, oldId, value);
@@ -257,21 +261,21 @@ namespace Almerex.Design
 		{
 		}
 
-		/// <summary>Removes a child and its data, raising ComponentRemoving/ComponentRemoved.</summary>
+		/// <summary>Removes a child and its data, then raises ComponentRemoving (Parent still set) and ComponentRemoved.</summary>
 		internal void Remove(WixElement element)
 		{
 			if (!_children.Contains(element))
 			{
 				return;
 			}
-			if (Project != null)
-			{
-				Project.OnComponentRemoving(element);
-			}
 			_children.Remove(element);
 			if (element._dataOwner != null)
 			{
 				element._dataOwner.Remove(element._data);
+			}
+			if (Project != null)
+			{
+				Project.OnComponentRemoving(element);
 			}
 			element._parent = null;
 			element._dataOwner = null;
