@@ -206,6 +206,8 @@ namespace Almerex.Tests
 		[InlineData(typeof(TextStyleListPage), typeof(WixTextStyle))]
 		[InlineData(typeof(ErrorListPage), typeof(WixError))]
 		[InlineData(typeof(UITextListPage), typeof(WixUIText))]
+		[InlineData(typeof(LaunchConditionListPage), typeof(WixLaunchCondition))]
+		[InlineData(typeof(ProgressTextListPage), typeof(WixProgressText))]
 		public void ListPageNewAddsAndDeleteRemoves(Type pageType, Type elementType)
 		{
 			Wix wix = Load();
