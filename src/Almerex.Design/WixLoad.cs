@@ -360,6 +360,7 @@ namespace Almerex.Design
 			}
 			RaiseInitialized();
 			ResolveReferences();
+			LoadSequences();
 		}
 
 		#endregion
