@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -15,12 +16,13 @@ namespace Almerex.Tests
 {
 	public class ModelTests : IDisposable
 	{
-		const string Head = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Wix xmlns=\"http://schemas.microsoft.com/wix/2006/wi\" xmlns:util=\"http://schemas.microsoft.com/wix/UtilExtension\">";
+		const string Head = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<!-- top -->\n<Wix xmlns=\"http://schemas.microsoft.com/wix/2006/wi\" xmlns:util=\"http://schemas.microsoft.com/wix/UtilExtension\">";
 
 		const string Product = Head + @"
-<!-- a comment -->
+<?define Version = ""1.0.0.0"" ?>
 <Product Id='*' Name='Test' Language='1033' Version='1.0.0.0' Manufacturer='Acme' UpgradeCode='{11111111-2222-3333-4444-555555555555}'>
   <Package InstallerVersion='200' Compressed='yes' />
+  <!-- a comment --><?include common.wxi ?>
   <Media Id='1' Cabinet='a.cab' EmbedCab='yes' />
   <Directory Id='TARGETDIR' Name='SourceDir'>
     <Directory Id='ProgramFilesFolder'>
@@ -95,17 +97,21 @@ namespace Almerex.Tests
 			return wix;
 		}
 
-		/// <summary>Elements and attributes (sorted, without xmlns declarations), ignoring whitespace and comments.</summary>
-		static string Canonical(XElement e)
+		/// <summary>Elements, attributes (sorted, without xmlns declarations), text, comments and processing instructions.</summary>
+		static string Canonical(XNode node)
 		{
+			XElement e = node as XElement;
+			if (e == null)
+			{
+				return node is XText ? ((XText)node).Value.Trim() : node.ToString();
+			}
 			var attributes = e.Attributes().Where(a => !a.IsNamespaceDeclaration).Select(a => a.Name + "=" + a.Value).OrderBy(a => a);
-			string text = string.Concat(e.Nodes().OfType<XText>().Select(t => t.Value)).Trim();
-			return "<" + e.Name + " " + string.Join(" ", attributes) + ">" + text + string.Concat(e.Elements().Select(Canonical)) + "</>";
+			return "<" + e.Name + " " + string.Join(" ", attributes) + ">" + string.Concat(e.Nodes().Select(Canonical)) + "</>";
 		}
 
 		static string CanonicalFile(string path)
 		{
-			return Canonical(XDocument.Load(path).Root);
+			return string.Concat(XDocument.Load(path).Nodes().Select(Canonical));
 		}
 
 		[Fact]
@@ -210,6 +216,22 @@ namespace Almerex.Tests
 		}
 
 		[Fact]
+		public void InsertedFragmentsJoinTheDocument()
+		{
+			string library = Write("lib.wxs", Library);
+			Wix wix = Load(Product);
+			List<string> added = new List<string>();
+			wix.ComponentAdded += (s, e) => added.Add(((WixElement)e.Component).Id);
+			wix.InsertFileFragments(library, Serialize.FragmentHelper.Load(library).Where(f => f.Id == "Lib").ToArray());
+
+			Assert.Equal(new[] { "Ext" }, added);
+			Assert.Equal("TARGETDIR", wix.Find<WixComponent>("Ext").Directory.Id);
+			string saved = Path.Combine(_dir, "saved.wxs");
+			wix.Save(saved);
+			Assert.Contains("<Fragment Id=\"Lib\">", File.ReadAllText(saved));
+		}
+
+		[Fact]
 		public void RemoveDropsTheReferenceFromTheModelOnly()
 		{
 			Wix wix = Load(Referencing, e => e.Action = Wix.UnresolvedReferenceAction.Remove);
@@ -251,6 +273,8 @@ namespace Almerex.Tests
 			wix.ComponentRename += (s, e) => events.Add("rename " + e.OldName + ">" + e.NewName);
 
 			WixFeature feature = wix.RootFeatures.Single();
+			Assert.Throws<ArgumentException>(() => wix.Find<WixComponent>("Main").Id = "Other");
+			Assert.Throws<ArgumentException>(() => feature.Id = "1st");
 			feature.Title = "All";
 			wix.Find<WixComponent>("Main").Id = "Core";
 			WixProperty property = new WixProperty("P2", "2", wix);
@@ -278,6 +302,12 @@ namespace Almerex.Tests
 				WixElement original = wix.Enum<WixElement>().First(e => e.GetType() == type);
 				object data = original.Serialize();
 				Assert.NotSame(original.Data, data);
+				// the X11 clipboard of Mono passes data through binary serialization
+				BinaryFormatter formatter = new BinaryFormatter();
+				MemoryStream stream = new MemoryStream();
+				formatter.Serialize(stream, data);
+				stream.Position = 0;
+				data = formatter.Deserialize(stream);
 				WixElement copy = (WixElement)Activator.CreateInstance(type, data, wix);
 				((WixContainer)(original.Parent)).Add(copy);
 				Assert.NotEqual(original.Id, copy.Id);
