@@ -371,6 +371,7 @@ namespace Almerex.Design
 					OnComponentAdded(element);
 				}
 			}
+			LoadSequences();
 		}
 
 		#endregion
