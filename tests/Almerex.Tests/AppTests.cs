@@ -1,0 +1,28 @@
+using System.IO;
+using System.Windows.Forms;
+using Almerex.Design;
+using Xunit;
+
+namespace Almerex.Tests
+{
+	/// <summary>The jobs of the main window, driven as a user does.</summary>
+	public class AppTests
+	{
+		static string Data(string name)
+		{
+			return Path.Combine(Path.GetDirectoryName(typeof(AppTests).Assembly.Location), "TestData", name);
+		}
+
+		[Fact]
+		public void StartShowsANewProductInTheExplorers()
+		{
+			using (AppHarness app = new AppHarness())
+			{
+				Assert.True(app.Wix.IsProduct);
+				Assert.NotNull(AppHarness.Node(app.Field<TreeView>("projectTreeView"), "SourceDir"));
+				Assert.NotEmpty(app.Field<TreeView>("featuresTreeView").Nodes);
+				Assert.NotEmpty(app.Field<TreeView>("uiTreeView").Nodes);
+			}
+		}
+	}
+}
