@@ -38,16 +38,18 @@ namespace Almerex.Tests
 				foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray())
 					open.Close();
 			};
-			panel.HandleCreated += delegate
+			Timer start = new Timer { Interval = 20, Enabled = true };
+			start.Tick += delegate
 			{
-				panel.BeginInvoke((MethodInvoker)delegate
-				{
-					Form form = panel.FindForm();
-					try { act(form); }
-					catch (Exception e) { error = e; form.Close(); }
-				});
+				Form form = panel.FindForm();
+				if (null == form || !form.Visible)
+					return;
+				start.Stop();
+				try { act(form); }
+				catch (Exception e) { error = e; form.Close(); }
 			};
 			bool result = dialog.Show();
+			start.Dispose();
 			watchdog.Dispose();
 			if (error != null)
 				ExceptionDispatchInfo.Capture(error).Throw();
