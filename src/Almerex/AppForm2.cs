@@ -303,14 +303,14 @@ namespace Almerex
             else
             {
                 openDirectorySrcToolStripMenuItem.Enabled = Directory.Exists(dir.srcPath);
-                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Directory));
+                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Directory)) == true;
             }
         }
 
         private void featureContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             WixFeature selected             = GetSelectedFeature();
-            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Feature));
+            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Feature)) == true;
             featurePropertiesToolStripMenuItem.Enabled = renameFeatureToolStripMenuItem.Enabled =
                 deleteFeatureToolStripMenuItem.Enabled = copyFeatureToolStripMenuItem.Enabled  = 
                 cutFeatureToolStripMenuItem.Enabled    = openFeatureToolStripMenuItem.Enabled  = 
@@ -330,7 +330,7 @@ namespace Almerex
 
         private void dialogGroupContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            pasteDialogToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Dialog));
+            pasteDialogToolStripMenuItem.Enabled = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Dialog)) == true;
         }
 
         private void UpdateContainingFeaturesMenu(WixComponent component)

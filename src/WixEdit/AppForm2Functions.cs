@@ -814,7 +814,7 @@ namespace Almerex
         public ElementType Paste<ElementType, DataType>() where ElementType : WixElement
         {
             IDataObject dataObject = Clipboard.GetDataObject();
-            if (dataObject.GetDataPresent(typeof(DataType)))
+            if (dataObject?.GetDataPresent(typeof(DataType)) == true)
             {
                 DataType data = (DataType)dataObject.GetData(typeof(DataType));
                 return (ElementType)Activator.CreateInstance(typeof(ElementType), data, _wix);

@@ -1824,7 +1824,7 @@ namespace Almerex
                 _selectionService.SelectionCount > 0 &&
                 !_selectionService.GetComponentSelected(_designer.Host.RootComponent);
 
-            editPasteMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(WixControlList)) &&
+            editPasteMenuItem.Enabled = Clipboard.GetDataObject()?.GetDataPresent(typeof(WixControlList)) == true &&
                 _selectionService.SelectionCount == 1 &&
                 (_selectionService.PrimarySelection is WixDialogBase || _designer.Host.GetDesigner(_selectionService.PrimarySelection as IComponent) is System.Windows.Forms.Design.ParentControlDesigner);
 
