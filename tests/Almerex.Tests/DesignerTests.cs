@@ -182,15 +182,13 @@ namespace Almerex.Tests
 		}
 
 		[Fact]
-		public void DialogIdRenamedInTheGridWaitsForTheWixDialog()
+		public void DialogIdSetInTheGridRenamesTheWixDialog()
 		{
 			PropertyDescriptor id = ((ICustomTypeDescriptor)_dialog.Properties).GetProperties()["Id"];
 			Assert.Equal(typeof(WixDialogBase), id.ComponentType);
 			id.SetValue(_dialog.Dialog, "Hello");
-			Assert.Equal("Hello", _dialog.Dialog.Id);
-			Assert.Equal("Welcome", _dialog.Id);
-			// AppForm2's PropertyValueChanged handler renames the WixDialog
-			_dialog.Id = "Hello";
+			Assert.Same(_dialog, _wix.Find<WixDialog>("Hello"));
+			Assert.Equal("Hello", (string)Saved().Attribute("Id"));
 			_dialog.Id = "Bye";
 			Assert.Equal("Bye", _dialog.Dialog.Id);
 		}

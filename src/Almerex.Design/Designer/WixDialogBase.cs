@@ -36,7 +36,6 @@ namespace Almerex.Design
 		}
 
 		readonly WixDialog _owner;
-		string _newId, _oldId;
 		bool _isOpen;
 
 		internal WixDialogBase(WixDialog owner)
@@ -56,23 +55,12 @@ namespace Almerex.Design
 			get { return _owner.DialogData; }
 		}
 
+		/// <summary>The dialog's Id; setting it renames the WixDialog (Mono's property grid reports no old value to AppForm2).</summary>
 		[Category("Identity"), Description("The identifier of the dialog.")]
 		public string Id
 		{
-			// a new Id set in the property grid holds until the WixDialog takes a new one (AppForm2's PropertyValueChanged)
-			get
-			{
-				if (_newId != null && Data.Id != _oldId)
-				{
-					_newId = null;
-				}
-				return _newId ?? Data.Id;
-			}
-			set
-			{
-				_oldId = Data.Id;
-				_newId = value;
-			}
+			get { return Data.Id; }
+			set { _owner.Id = value; }
 		}
 
 		[Browsable(false)]

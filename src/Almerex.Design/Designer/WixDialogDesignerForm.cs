@@ -357,7 +357,7 @@ namespace Almerex.Design
 			Add(StandardCommands.Cut, delegate { Copy(); Delete(); });
 			Add(StandardCommands.Paste, delegate { Paste(); });
 			Add(StandardCommands.Delete, delegate { Delete(); });
-			Add(StandardCommands.SelectAll, delegate { _selection.SetSelectedComponents(WixControls(false)); });
+			Add(StandardCommands.SelectAll, delegate { _selection.SetSelectedComponents(WixControls(false), SelectionTypes.Replace); });
 			Add(AppCommands.ZOrder, delegate { ChangeZOrder(); });
 		}
 
@@ -482,11 +482,16 @@ namespace Almerex.Design
 				{
 					control.Id = UniqueId(control.Id ?? control.Type);
 					WixControl created = CreateControl(_host, control);
+					// a copy does not hide its original
+					while (WixControls(false).Exists(delegate(WixControl other) { return other.Location == created.Location; }))
+					{
+						created.Location += new Size(Math.Max(_gridSize.Width, 1), Math.Max(_gridSize.Height, 1));
+					}
 					_dialog.Controls.Add(created);
 					pasted.Add(created);
 				}
 				Sync(null);
-				_selection.SetSelectedComponents(pasted);
+				_selection.SetSelectedComponents(pasted, SelectionTypes.Replace);
 			}
 		}
 
@@ -495,7 +500,7 @@ namespace Almerex.Design
 			List<WixControl> controls = WixControls(true);
 			if (controls.Count > 0)
 			{
-				_selection.SetSelectedComponents(new object[] { _dialog });
+				_selection.SetSelectedComponents(new object[] { _dialog }, SelectionTypes.Replace);
 				foreach (WixControl control in controls)
 				{
 					_dialog.Controls.Remove(control);
