@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -23,12 +24,16 @@ namespace Almerex.Design
             _styles.Add("DefaultFont", SystemFonts.DefaultFont);
 
             FieldInfo info = typeof(PropertyGrid).GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (null != info) // Mono's PropertyGrid has no gridView; it shows a rejected value's message itself.
+            if (null != info) // Mono's PropertyGrid has no gridView and drops a rejected value's message: RejectedValueProvider shows it.
             {
                 object value = info.GetValue(this);
 
                 FieldInfo info2 = info.FieldType.GetField("serviceProvider", BindingFlags.Instance | BindingFlags.NonPublic);
                 info2.SetValue(value, this);
+            }
+            else
+            {
+                TypeDescriptor.AddProvider(new RejectedValueProvider(this), typeof(WixElement));
             }
         }
 
@@ -114,10 +119,10 @@ namespace Almerex.Design
             int y;
 
             FieldInfo gridViewInfo = typeof(PropertyGrid).GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic);
-            object gridView = gridViewInfo.GetValue(this);
+            object gridView = gridViewInfo?.GetValue(this);
 
-            FieldInfo currentEditorInfo = gridViewInfo.FieldType.GetField("currentEditor", BindingFlags.Instance | BindingFlags.NonPublic);
-            object currentEditor = currentEditorInfo.GetValue(gridView);
+            FieldInfo currentEditorInfo = gridViewInfo?.FieldType.GetField("currentEditor", BindingFlags.Instance | BindingFlags.NonPublic);
+            object currentEditor = currentEditorInfo?.GetValue(gridView);
 
             if (currentEditor != null)
             {

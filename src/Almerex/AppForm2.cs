@@ -242,6 +242,8 @@ namespace Almerex
             directoryContextMenuStrip.Opening   += new CancelEventHandler(directoryContextMenuStrip_Opening);
             componentContextMenuStrip.Opening   += new CancelEventHandler(componentContextMenuStrip_Opening);
             dialogGroupContextMenuStrip.Opening += new CancelEventHandler(dialogGroupContextMenuStrip_Opening);
+            featuresTreeView.AfterLabelEdit     += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
+            projectTreeView.AfterLabelEdit      += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
             
             // Hook up any templates that are available to us.
             IElementTemplateService templateService = (IElementTemplateService)GetService(typeof(IElementTemplateService));
@@ -303,14 +305,14 @@ namespace Almerex
             else
             {
                 openDirectorySrcToolStripMenuItem.Enabled = Directory.Exists(dir.srcPath);
-                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Directory));
+                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.ContainsData(typeof(Almerex.Design.Serialize.Directory).FullName);
             }
         }
 
         private void featureContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             WixFeature selected             = GetSelectedFeature();
-            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Feature));
+            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.ContainsData(typeof(Almerex.Design.Serialize.Feature).FullName);
             featurePropertiesToolStripMenuItem.Enabled = renameFeatureToolStripMenuItem.Enabled =
                 deleteFeatureToolStripMenuItem.Enabled = copyFeatureToolStripMenuItem.Enabled  = 
                 cutFeatureToolStripMenuItem.Enabled    = openFeatureToolStripMenuItem.Enabled  = 

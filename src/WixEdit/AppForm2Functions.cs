@@ -251,6 +251,10 @@ namespace Almerex
                     WixMerge wixMerge = (WixMerge)wixElement;
                     node.Text = wixMerge.GetFileName();
                 }
+                else if (wixElement is WixFeature)
+                {
+                    node.Text = ((WixFeature)wixElement).Title;
+                }
                 else if (wixElement is WixBinary)
                 {
                     WixBinary resource = (WixBinary)wixElement;
