@@ -305,14 +305,14 @@ namespace Almerex
             else
             {
                 openDirectorySrcToolStripMenuItem.Enabled = Directory.Exists(dir.srcPath);
-                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.ContainsData(typeof(Almerex.Design.Serialize.Directory).FullName);
+                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Directory)) == true;
             }
         }
 
         private void featureContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             WixFeature selected             = GetSelectedFeature();
-            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.ContainsData(typeof(Almerex.Design.Serialize.Feature).FullName);
+            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Feature)) == true;
             featurePropertiesToolStripMenuItem.Enabled = renameFeatureToolStripMenuItem.Enabled =
                 deleteFeatureToolStripMenuItem.Enabled = copyFeatureToolStripMenuItem.Enabled  = 
                 cutFeatureToolStripMenuItem.Enabled    = openFeatureToolStripMenuItem.Enabled  = 
@@ -332,7 +332,7 @@ namespace Almerex
 
         private void dialogGroupContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            pasteDialogToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Dialog));
+            pasteDialogToolStripMenuItem.Enabled = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Dialog)) == true;
         }
 
         private void UpdateContainingFeaturesMenu(WixComponent component)
@@ -365,7 +365,7 @@ namespace Almerex
             statusBarSize.Visible = statusBarLocation.Visible = false;
 
             // strip off the current merged menus.
-            ToolStripManager.RevertMerge(appMenu);
+            try { ToolStripManager.RevertMerge(appMenu); } catch (ArgumentNullException) { } // Mono throws when no menu is merged
 
             // Reset the component menu on tab change
             if (null == documentManager.ActiveTabbedDocument ||
