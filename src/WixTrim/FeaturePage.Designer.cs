@@ -369,7 +369,6 @@ namespace Almerex
             this.availableMergersContextMenuStrip.Name = "availableMergersContextMenuStrip";
             this.availableMergersContextMenuStrip.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.availableMergersContextMenuStrip.Size = new System.Drawing.Size(153, 23);
-            this.availableMergersContextMenuStrip.Visible = true;
             // 
             // addMergeRefToolStripMenuItem1
             // 

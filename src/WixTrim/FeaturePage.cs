@@ -227,6 +227,7 @@ namespace Almerex
 
             AddFeatureDirectories(_feature);
 
+            featureDirTreeView.SelectedNode = null; // the selection changes, and AfterSelect fills the cleared list
             featureDirTreeView.SelectedNode = featureNode;
 
             UpdateMenus();
@@ -518,6 +519,10 @@ namespace Almerex
             if (!Directory.Exists(dirPath))
             {
                 MessageBox.Show(this, "Directory not found:\r\n\r\n" + dirPath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono has no shell to open a folder
+            {
+                Process.Start("explorer.exe", "\"" + dirPath + "\"");
             }
             else
             {
