@@ -38,6 +38,8 @@ namespace Almerex
 			
 			this.featureListContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler( this.featureListContextMenuStrip_Opening );
 			this.containingFeaturescontextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler( this.containingFeaturescontextMenuStrip_Opening );
+			// An empty drop-down never opens: fill the containing features as the Component menu opens.
+			this.componentToolStripMenuItem.DropDownOpening += delegate { containingFeaturescontextMenuStrip_Opening( null, null ); };
 
 			InitializeViews();
 		}

@@ -227,7 +227,10 @@ namespace Almerex
 
             AddFeatureDirectories(_feature);
 
-            featureDirTreeView.SelectedNode = null; // the selection changes, and AfterSelect fills the cleared list
+            if (featureDirTreeView.SelectedNode == featureNode) // no AfterSelect to fill the cleared list
+            {
+                AddFeatureComponents(_feature, FeatureDirectoryFilter.All);
+            }
             featureDirTreeView.SelectedNode = featureNode;
 
             UpdateMenus();
