@@ -242,6 +242,8 @@ namespace Almerex
             directoryContextMenuStrip.Opening   += new CancelEventHandler(directoryContextMenuStrip_Opening);
             componentContextMenuStrip.Opening   += new CancelEventHandler(componentContextMenuStrip_Opening);
             dialogGroupContextMenuStrip.Opening += new CancelEventHandler(dialogGroupContextMenuStrip_Opening);
+            featuresTreeView.AfterLabelEdit     += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
+            projectTreeView.AfterLabelEdit      += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
             
             // Hook up any templates that are available to us.
             IElementTemplateService templateService = (IElementTemplateService)GetService(typeof(IElementTemplateService));

@@ -227,6 +227,10 @@ namespace Almerex
 
             AddFeatureDirectories(_feature);
 
+            if (featureDirTreeView.SelectedNode == featureNode) // no AfterSelect to fill the cleared list
+            {
+                AddFeatureComponents(_feature, FeatureDirectoryFilter.All);
+            }
             featureDirTreeView.SelectedNode = featureNode;
 
             UpdateMenus();
@@ -518,6 +522,10 @@ namespace Almerex
             if (!Directory.Exists(dirPath))
             {
                 MessageBox.Show(this, "Directory not found:\r\n\r\n" + dirPath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono has no shell to open a folder
+            {
+                Process.Start("explorer.exe", "\"" + dirPath + "\"");
             }
             else
             {
