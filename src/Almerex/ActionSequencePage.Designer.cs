@@ -1095,7 +1095,7 @@ namespace Almerex
 			this.editSelectAllMenuItem.MergeIndex = 8;
 			this.editSelectAllMenuItem.Name = "editSelectAllMenuItem";
 			this.editSelectAllMenuItem.ShortcutKeys = ( (System.Windows.Forms.Keys)( ( System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A ) ) );
-			this.editSelectAllMenuItem.Text = "&Select All";
+			this.editSelectAllMenuItem.Text = "Select &All"; // the main menu's text: Mono merges by text only
 			this.editSelectAllMenuItem.Click += new System.EventHandler( this.editSelectAllMenuItem_Click_1 );
 			// 
 			// ActionSequencePage

@@ -217,7 +217,7 @@ namespace Almerex
             this.editSelectAllMenuItem.MergeIndex = 8;
             this.editSelectAllMenuItem.Name = "editSelectAllMenuItem";
             this.editSelectAllMenuItem.ShortcutKeys = Keys.Control | Keys.A;
-            this.editSelectAllMenuItem.Text = "&Select All";
+            this.editSelectAllMenuItem.Text = "Select &All"; // the main menu's text: Mono merges by text only
             this.editSelectAllMenuItem.Click += new EventHandler(this.editSelectAllMenuItem_Click);
 
             // ListPage
