@@ -24,18 +24,6 @@ namespace Almerex
 			}
 		}
 
-		protected override void OnVisibleChanged(EventArgs e)
-		{
-			base.OnVisibleChanged(e);
-
-			// Mono lays the items over the column header of a list shown after it was made hidden: lay it out again.
-			if (this.Visible && View.Details == this.View)
-			{
-				this.View = View.List;
-				this.View = View.Details;
-			}
-		}
-
 		protected override void OnColumnClick(ColumnClickEventArgs e)
 		{
 			base.OnColumnClick(e);

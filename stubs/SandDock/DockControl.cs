@@ -131,6 +131,30 @@ namespace TD.SandDock
 			Manager?.SetActive(this);
 		}
 
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible)
+			{
+				ShowHeaders(this);
+			}
+		}
+
+		/// <summary>Mono lays a list's items over its column header when the list was made while hidden; setting the view again mends it.</summary>
+		private static void ShowHeaders(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				ListView list = child as ListView;
+				if (null != list && View.Details == list.View)
+				{
+					list.View = View.List;
+					list.View = View.Details;
+				}
+				ShowHeaders(child);
+			}
+		}
+
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
