@@ -363,7 +363,7 @@ namespace Almerex
             statusBarSize.Visible = statusBarLocation.Visible = false;
 
             // strip off the current merged menus.
-            try { ToolStripManager.RevertMerge(appMenu); } catch (ArgumentNullException) { } // Mono throws when nothing is merged
+            RevertMenuMerge(); // ToolStripManager.RevertMerge(appMenu) as Mono needs it
 
             // Reset the component menu on tab change
             if (null == documentManager.ActiveTabbedDocument ||
