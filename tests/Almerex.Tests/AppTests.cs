@@ -6,11 +6,11 @@ using Xunit;
 namespace Almerex.Tests
 {
 	/// <summary>The jobs of the main window, driven as a user does.</summary>
-	public class AppTests
+	public partial class AppTests
 	{
 		static string Data(string name)
 		{
-			return Path.Combine(Path.GetDirectoryName(typeof(AppTests).Assembly.Location), "TestData", name);
+			return Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(AppTests).Assembly.CodeBase).LocalPath), "TestData", name);
 		}
 
 		[Fact]
