@@ -221,6 +221,8 @@ namespace Almerex
             _installBitmap.MakeTransparent(Color.Magenta);
 
             InitializeComponent();
+            // Mono sizes the top panel for the menu and toolbar side by side (one row) while laying them out in two rows.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) toolStrip1.AutoSize = false;
 
             // Set up the windows
             projectWindow.TabImage              = _installBitmap;
