@@ -221,6 +221,8 @@ namespace Almerex
             _installBitmap.MakeTransparent(Color.Magenta);
 
             InitializeComponent();
+            // Mono sizes the top panel for the menu and toolbar side by side (one row) while laying them out in two rows.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) toolStrip1.AutoSize = false;
 
             // Set up the windows
             projectWindow.TabImage              = _installBitmap;
@@ -303,14 +305,14 @@ namespace Almerex
             else
             {
                 openDirectorySrcToolStripMenuItem.Enabled = Directory.Exists(dir.srcPath);
-                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Directory));
+                pasteDirectoryToolStripMenuItem.Enabled   = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Directory)) == true;
             }
         }
 
         private void featureContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
             WixFeature selected             = GetSelectedFeature();
-            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Feature));
+            pasteFeatureToolStripMenuItem.Enabled  = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Feature)) == true;
             featurePropertiesToolStripMenuItem.Enabled = renameFeatureToolStripMenuItem.Enabled =
                 deleteFeatureToolStripMenuItem.Enabled = copyFeatureToolStripMenuItem.Enabled  = 
                 cutFeatureToolStripMenuItem.Enabled    = openFeatureToolStripMenuItem.Enabled  = 
@@ -330,7 +332,7 @@ namespace Almerex
 
         private void dialogGroupContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            pasteDialogToolStripMenuItem.Enabled = Clipboard.GetDataObject().GetDataPresent(typeof(Almerex.Design.Serialize.Dialog));
+            pasteDialogToolStripMenuItem.Enabled = Clipboard.GetDataObject()?.GetDataPresent(typeof(Almerex.Design.Serialize.Dialog)) == true;
         }
 
         private void UpdateContainingFeaturesMenu(WixComponent component)

@@ -81,9 +81,8 @@ namespace Almerex.Tests
 				list.SelectedItems.Cast<ListViewItem>().Where(i => i.Text != "COMPANY").ToList().ForEach(i => i.Selected = false);
 				Edit(app, "Delete");
 				Assert.Equal(new[] { "Property1", "DefaultUIFont", "ALLUSERS" }, Rows(list));
-				app.Field<SandDockManager>("documentManager").Documents.First().Activate();
-				Assert.False(app.Field<ToolStripMenuItem>("editSelectAllMenuItem").Enabled);
-				Assert.Contains(app.Field<ToolStripMenuItem>("editSelectAllMenuItem"), app.Field<ToolStripMenuItem>("editMenuItem").DropDownItems.Cast<ToolStripItem>());
+				app.Click("viewActionsToolStripMenuItem"); // a page that replaces Delete and Select All only
+				Assert.Contains(app.Field<ToolStripMenuItem>("editCopyMenuItem"), app.Field<ToolStripMenuItem>("editMenuItem").DropDownItems.Cast<ToolStripItem>());
 
 				app.Call("SaveProject", path);
 				string[] ids = XDocument.Load(path).Descendants(W + "Property").Select(p => (string)p.Attribute("Id")).ToArray();
@@ -118,8 +117,7 @@ namespace Almerex.Tests
 				XElement ui = XDocument.Load(path).Descendants(W + "InstallUISequence").Single();
 				Assert.Equal(new[] { "Show", "Custom" }, ui.Elements().Select(e => e.Name.LocalName).ToArray());
 
-				// Activating a Show action opens its dialog's page (the dialog page reads the clipboard: give it one).
-				Clipboard.SetText("-");
+				// Activating a Show action opens its dialog's page.
 				list.Items[0].Selected = true;
 				Invoke(page, "ItemListView_ItemActivate", list, System.EventArgs.Empty);
 				DockControl dialogPage = app.Field<SandDockManager>("documentManager").ActiveTabbedDocument;

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Almerex.Design;
@@ -10,7 +11,7 @@ namespace Almerex.Tests
 	{
 		static string Data(string name)
 		{
-			return Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(AppTests).Assembly.CodeBase).LocalPath), "TestData", name);
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", name); // not Location: xunit shadow-copies the assembly
 		}
 
 		[Fact]
