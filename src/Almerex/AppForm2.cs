@@ -221,6 +221,8 @@ namespace Almerex
             _installBitmap.MakeTransparent(Color.Magenta);
 
             InitializeComponent();
+            // Mono sizes the top panel for the menu and toolbar side by side (one row) while laying them out in two rows.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) toolStrip1.AutoSize = false;
 
             // Set up the windows
             projectWindow.TabImage              = _installBitmap;
@@ -365,7 +367,7 @@ namespace Almerex
             statusBarSize.Visible = statusBarLocation.Visible = false;
 
             // strip off the current merged menus.
-            try { ToolStripManager.RevertMerge(appMenu); } catch (ArgumentNullException) { } // Mono throws when no menu is merged
+            RevertMenuMerge(); // ToolStripManager.RevertMerge(appMenu) as Mono needs it
 
             // Reset the component menu on tab change
             if (null == documentManager.ActiveTabbedDocument ||
