@@ -7,7 +7,7 @@ namespace Almerex
 	public partial class AppForm2
 	{
 		/// <summary>An explorer node renamed in place (the Rename commands) renames its element:
-		/// a feature's title, a directory's name, a component's Id. A rejected name is reported and undone.</summary>
+		/// a feature's title, a directory's name, a component's or dialog's Id. A rejected name is reported and undone.</summary>
 		private void explorerTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
 			if (null == e.Label)
@@ -27,6 +27,10 @@ namespace Almerex
 				else if (e.Node.Tag is WixComponent)
 				{
 					((WixComponent)e.Node.Tag).Id = e.Label;
+				}
+				else if (e.Node.Tag is WixDialog)
+				{
+					((WixDialog)e.Node.Tag).Id = e.Label;
 				}
 			}
 			catch (ArgumentException ex)

@@ -246,6 +246,7 @@ namespace Almerex
             dialogGroupContextMenuStrip.Opening += new CancelEventHandler(dialogGroupContextMenuStrip_Opening);
             featuresTreeView.AfterLabelEdit     += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
             projectTreeView.AfterLabelEdit      += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
+            uiTreeView.AfterLabelEdit           += new NodeLabelEditEventHandler(explorerTreeView_AfterLabelEdit);
             
             // Hook up any templates that are available to us.
             IElementTemplateService templateService = (IElementTemplateService)GetService(typeof(IElementTemplateService));

@@ -45,9 +45,10 @@ namespace Almerex.Tests
 
 		void AnswerModal()
 		{
+			_handled.RemoveWhere(f => !f.Visible); // a form shown again (e.g. Add New Item) is answered again
 			foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
 			{
-				if (open != Form && open.Visible && !_handled.Contains(open) && _answers.Count > 0)
+				if (open != Form && open.TopLevel && open.Visible && !_handled.Contains(open) && _answers.Count > 0) // not a designed dialog
 				{
 					_handled.Add(open);
 					_answers.Dequeue()(open);

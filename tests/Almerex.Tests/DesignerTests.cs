@@ -138,7 +138,7 @@ namespace Almerex.Tests
 			// designer edits: a move, a text through the property grid, the dialog's size
 			TypeDescriptor.GetProperties(next)["Location"].SetValue(next, new Point(30, 60));
 			WixControlCustomTypeDescriptor properties = new WixControlCustomTypeDescriptor(next);
-			Assert.Same(next, properties.GetPropertyOwner(null));
+			Assert.Same(properties, properties.GetPropertyOwner(null));
 			properties.GetProperties()["Text"].SetValue(next, "Go on");
 			Assert.Equal("Go on", next.Text);
 			Assert.True(properties.GetProperties()["Type"].IsReadOnly);

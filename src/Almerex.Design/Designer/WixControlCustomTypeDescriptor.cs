@@ -30,7 +30,7 @@ namespace Almerex.Design
 			List<PropertyDescriptor> properties = new List<PropertyDescriptor>();
 			if (_owner is WixDialogBase)
 			{
-				properties.Add(TypeDescriptor.GetProperties(_owner)["Id"]);
+				properties.Add(new OwnerPropertyDescriptor(this, TypeDescriptor.GetProperties(_owner)["Id"]));
 			}
 			foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(Data, new Attribute[] { BrowsableAttribute.Yes }))
 			{
@@ -47,9 +47,11 @@ namespace Almerex.Design
 			return GetProperties(null);
 		}
 
+		/// <summary>The descriptor itself: its properties reach the control whatever component they are given
+		/// (Mono's grid puts the owner in place of the selected object, and shows the control's own properties when it refreshes).</summary>
 		public object GetPropertyOwner(PropertyDescriptor pd)
 		{
-			return _owner;
+			return this;
 		}
 
 		public AttributeCollection GetAttributes() { return new AttributeCollection(); }
@@ -61,6 +63,29 @@ namespace Almerex.Design
 		public object GetEditor(Type editorBaseType) { return null; }
 		public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
 		public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
+
+		/// <summary>A property of the dialog form itself (its Id).</summary>
+		class OwnerPropertyDescriptor : PropertyDescriptor
+		{
+			readonly WixControlCustomTypeDescriptor _descriptor;
+			readonly PropertyDescriptor _property;
+
+			public OwnerPropertyDescriptor(WixControlCustomTypeDescriptor descriptor, PropertyDescriptor property)
+				: base(property)
+			{
+				_descriptor = descriptor;
+				_property = property;
+			}
+
+			public override Type ComponentType { get { return _property.ComponentType; } }
+			public override Type PropertyType { get { return _property.PropertyType; } }
+			public override bool IsReadOnly { get { return _property.IsReadOnly; } }
+			public override bool CanResetValue(object component) { return false; }
+			public override void ResetValue(object component) { }
+			public override bool ShouldSerializeValue(object component) { return true; }
+			public override object GetValue(object component) { return _property.GetValue(_descriptor._owner); }
+			public override void SetValue(object component, object value) { _property.SetValue(_descriptor._owner, value); }
+		}
 
 		/// <summary>An attribute of the WiX data, edited through the control: the control follows, the designer hears of it.</summary>
 		class DataPropertyDescriptor : PropertyDescriptor

@@ -177,6 +177,8 @@ namespace Almerex.Design
 		void dialog_Changed(object sender, EventArgs e)
 		{
 			Sync(null);
+			// Mono leaves the selection frame where a moved control was
+			_dialog.Invalidate();
 		}
 
 		void dialog_ControlAdded(object sender, ControlEventArgs e)
