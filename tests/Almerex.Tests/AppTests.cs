@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Almerex.Design;
@@ -6,11 +7,11 @@ using Xunit;
 namespace Almerex.Tests
 {
 	/// <summary>The jobs of the main window, driven as a user does.</summary>
-	public class AppTests
+	public partial class AppTests
 	{
 		static string Data(string name)
 		{
-			return Path.Combine(Path.GetDirectoryName(typeof(AppTests).Assembly.Location), "TestData", name);
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", name); // the assembly itself runs from a shadow copy
 		}
 
 		[Fact]
