@@ -11,7 +11,7 @@ namespace Almerex.Tests
 	{
 		static string Data(string name)
 		{
-			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", name); // the assembly itself runs from a shadow copy
+			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", name); // not Location: xunit shadow-copies the assembly
 		}
 
 		[Fact]
