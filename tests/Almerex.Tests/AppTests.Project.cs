@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,19 +13,6 @@ namespace Almerex.Tests
 	{
 		const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
-		/// <summary>The main window on a copy of Sample.wxs (its Fragment.wxs beside it resolves the references).</summary>
-		static AppHarness OpenSample()
-		{
-			string dir = Path.Combine(Path.GetTempPath(), "almerex-project-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			File.Copy(Data("Sample.wxs"), Path.Combine(dir, "Sample.wxs"));
-			File.Copy(Data("Fragment.wxs"), Path.Combine(dir, "Fragment.wxs"));
-			AppHarness app = new AppHarness();
-			app.Call("CloseProject");
-			app.Call("OpenProject", Path.Combine(dir, "Sample.wxs"));
-			return app;
-		}
-
 		static T Of<T>(object owner, string field) where T : class
 		{
 			return (T)owner.GetType().GetField(field, Private).GetValue(owner);
@@ -37,11 +23,6 @@ namespace Almerex.Tests
 			MethodInfo info = target.GetType().GetMethod(method, Private, null, new[] { e.GetType() }, null);
 			info.Invoke(target, new object[] { e });
 			AppHarness.Pump();
-		}
-
-		static Control Page(AppHarness app)
-		{
-			return app.Field<TD.SandDock.SandDockManager>("documentManager").ActiveTabbedDocument.Controls[0];
 		}
 
 		/// <summary>Opens a context menu of the main window (its Opening sets what is enabled) and clicks one of its items.</summary>
@@ -64,15 +45,10 @@ namespace Almerex.Tests
 			AppHarness.Pump();
 		}
 
-		static string[] Items(ListView list)
-		{
-			return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-		}
-
 		[Fact]
 		public void FeaturesExplorerCopiesPastesRenamesAndDeletes()
 		{
-			using (AppHarness app = OpenSample())
+			using (AppHarness app = OpenSample(out _))
 			{
 				TreeView tree = app.Field<TreeView>("featuresTreeView");
 				app.Click("featuresExplorerToolStripMenuItem");
@@ -97,14 +73,14 @@ namespace Almerex.Tests
 		[Fact]
 		public void FeaturePageAddsAndRemovesReferencesAndSetsTheConfigurableDirectory()
 		{
-			using (AppHarness app = OpenSample())
+			using (AppHarness app = OpenSample(out _))
 			{
 				app.Click("featuresExplorerToolStripMenuItem");
 				app.Select("featuresTreeView", "Sample");
 				Menu(app, "featureContextMenuStrip", "openFeatureToolStripMenuItem");
 				Control page = Page(app);
 				ListView list = Of<ListView>(page, "componentListView");
-				Assert.Equal(new[] { "Runtime (runtime.msm)", "MainExe" }, Items(list));
+				Assert.Equal(new[] { "Runtime (runtime.msm)", "MainExe" }, Rows(list));
 
 				ContextMenuStrip available = Of<ContextMenuStrip>(page, "availableComponentsContextMenuStrip");
 				available.Items.Cast<ToolStripItem>().First(i => i.Text == "Readme").PerformClick();
@@ -112,7 +88,7 @@ namespace Almerex.Tests
 				WixFeature complete = app.Wix.Find<WixFeature>("Complete");
 				Assert.NotNull(complete.ComponentReferences["Readme"]);
 				Assert.Null(complete.ComponentReferences["MainExe"]);
-				Assert.Equal(new[] { "Runtime (runtime.msm)", "Readme" }, Items(list));
+				Assert.Equal(new[] { "Runtime (runtime.msm)", "Readme" }, Rows(list));
 
 				TreeView dirs = Of<TreeView>(page, "featureDirTreeView");
 				dirs.SelectedNode = AppHarness.Node(dirs, "Sample");
@@ -128,7 +104,7 @@ namespace Almerex.Tests
 		[Fact]
 		public void ProjectExplorerAddsCopiesPastesRenamesAndDeletes()
 		{
-			using (AppHarness app = OpenSample())
+			using (AppHarness app = OpenSample(out _))
 			{
 				TreeView tree = app.Field<TreeView>("projectTreeView");
 				app.Click("projectExplorerToolStripMenuItem");
@@ -165,13 +141,13 @@ namespace Almerex.Tests
 		[Fact]
 		public void ComponentPageShowsItemsAndAddsToAFeature()
 		{
-			using (AppHarness app = OpenSample())
+			using (AppHarness app = OpenSample(out _))
 			{
 				app.Click("projectExplorerToolStripMenuItem");
 				app.Select("projectTreeView", "Readme");
 				Menu(app, "componentContextMenuStrip", "openComponentToolStripMenuItem");
 				Control page = Page(app);
-				Assert.Equal(new[] { "ReadmeTxt" }, Items(Of<ListView>(page, "subcomponentListView")));
+				Assert.Equal(new[] { "ReadmeTxt" }, Rows(Of<ListView>(page, "subcomponentListView")));
 
 				ToolStripMenuItem menu = Of<ToolStripMenuItem>(page, "componentToolStripMenuItem");
 				menu.ShowDropDown();
@@ -190,7 +166,7 @@ namespace Almerex.Tests
 		[Fact]
 		public void PropertyGridShowsTheMessageOfARejectedValue()
 		{
-			using (AppHarness app = OpenSample())
+			using (AppHarness app = OpenSample(out _))
 			{
 				app.Click("featuresExplorerToolStripMenuItem");
 				app.Select("featuresTreeView", "Documentation");
