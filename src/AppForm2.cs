@@ -173,8 +173,8 @@ namespace Almerex
 		private void openDirectorySrcToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			string path = GetSelectedDirectory().srcPath;
-			if (Directory.Exists(path) && Environment.OSVersion.Platform == PlatformID.Unix) // Mono has no shell to open a folder
-				System.Diagnostics.Process.Start("explorer.exe", "\"" + path + "\"");
+			if (Directory.Exists(path) && Environment.OSVersion.Platform == PlatformID.Unix) // Mono's shell opens no folder
+				System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
 			else if (Directory.Exists(path))
 				System.Diagnostics.Process.Start(path);
 		}

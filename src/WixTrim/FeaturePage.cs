@@ -523,9 +523,9 @@ namespace Almerex
             {
                 MessageBox.Show(this, "Directory not found:\r\n\r\n" + dirPath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            else if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono has no shell to open a folder
+            else if (Environment.OSVersion.Platform == PlatformID.Unix) // Mono's shell opens no folder
             {
-                Process.Start("explorer.exe", "\"" + dirPath + "\"");
+                Process.Start("xdg-open", "\"" + dirPath + "\"");
             }
             else
             {
