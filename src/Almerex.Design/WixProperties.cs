@@ -29,11 +29,8 @@ namespace Almerex.Design
 	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class WixUIProperties
 	{
-		readonly Wix _project;
-
 		internal WixUIProperties(Wix project)
 		{
-			_project = project;
 			DialogProperties = new DialogGroup(project);
 			TextStyleProperties = new TextStyleGroup(project);
 			UITextProperties = new UITextGroup(project);
@@ -68,14 +65,30 @@ namespace Almerex.Design
 			}
 		}
 
+		/// <summary>A group node: its count and settings, shown under its name.</summary>
 		[TypeConverter(typeof(ExpandableObjectConverter))]
-		class DialogGroup
+		abstract class Group
 		{
-			readonly Wix _project;
+			protected readonly Wix _project;
+			readonly string _name;
 
-			public DialogGroup(Wix project)
+			protected Group(Wix project, string name)
 			{
 				_project = project;
+				_name = name;
+			}
+
+			public override string ToString()
+			{
+				return _name;
+			}
+		}
+
+		class DialogGroup : Group
+		{
+			public DialogGroup(Wix project)
+				: base(project, "Dialogs")
+			{
 			}
 
 			[Description("The number of dialogs.")]
@@ -90,21 +103,13 @@ namespace Almerex.Design
 				get { return GetProperty(_project, "ErrorDialog"); }
 				set { SetProperty(_project, "ErrorDialog", value); }
 			}
-
-			public override string ToString()
-			{
-				return "Dialogs";
-			}
 		}
 
-		[TypeConverter(typeof(ExpandableObjectConverter))]
-		class TextStyleGroup
+		class TextStyleGroup : Group
 		{
-			readonly Wix _project;
-
 			public TextStyleGroup(Wix project)
+				: base(project, "Text Styles")
 			{
-				_project = project;
 			}
 
 			[Description("The number of text styles.")]
@@ -119,32 +124,19 @@ namespace Almerex.Design
 				get { return GetProperty(_project, "DefaultUIFont"); }
 				set { SetProperty(_project, "DefaultUIFont", value); }
 			}
-
-			public override string ToString()
-			{
-				return "Text Styles";
-			}
 		}
 
-		[TypeConverter(typeof(ExpandableObjectConverter))]
-		class UITextGroup
+		class UITextGroup : Group
 		{
-			readonly Wix _project;
-
 			public UITextGroup(Wix project)
+				: base(project, "UI Texts")
 			{
-				_project = project;
 			}
 
 			[Description("The number of UI texts.")]
 			public int UITexts
 			{
 				get { return _project[typeof(WixUIText)].Count; }
-			}
-
-			public override string ToString()
-			{
-				return "UI Texts";
 			}
 		}
 	}
