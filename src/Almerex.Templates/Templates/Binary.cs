@@ -6,9 +6,31 @@ namespace Almerex.Templates
 	/// <summary>
 	/// A &lt;Binary&gt; resource holding a file the user picks.
 	/// </summary>
-	public class Binary : WixElementTemplate<WixBinary>
+	public class Binary : BinaryTemplate<WixBinary>
 	{
-		private SourceFilePropertyPage _filePage = new SourceFilePropertyPage("File to store in the installer:", "All files (*.*)|*.*");
+		public Binary()
+			: base("File to store in the installer:", "All files (*.*)|*.*")
+		{
+		}
+
+		public override WixElement CreateElement(Wix project)
+		{
+			return new WixBinary(project.CreateUniqueID<WixBinary>("Binary"), null, project);
+		}
+	}
+
+	/// <summary>
+	/// A &lt;Binary&gt; element whose file is picked on a property page.
+	/// </summary>
+	public abstract class BinaryTemplate<T> : WixElementTemplate<T>
+		where T : WixBinary
+	{
+		private SourceFilePropertyPage _filePage;
+
+		protected BinaryTemplate(string caption, string filter)
+		{
+			_filePage = new SourceFilePropertyPage(caption, filter);
+		}
 
 		public override string Category
 		{
@@ -23,11 +45,6 @@ namespace Almerex.Templates
 		public override IElementTemplatePropertyPage[] GetPropertyPages()
 		{
 			return new IElementTemplatePropertyPage[] { _filePage };
-		}
-
-		public override WixElement CreateElement(Wix project)
-		{
-			return new WixBinary(project.CreateUniqueID<WixBinary>("Binary"), null, project);
 		}
 
 		public override void AddToProject(WixProperties project, WixElement newElement)
