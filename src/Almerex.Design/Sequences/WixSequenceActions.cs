@@ -60,16 +60,6 @@ namespace Almerex.Design
 				}
 			}
 		}
-
-		protected string GetExit()
-		{
-			return GetDataValue("OnExit") ?? "unused";
-		}
-
-		protected void SetExit(string value)
-		{
-			SetValue("OnExit", "OnExit", string.IsNullOrEmpty(value) || value == "unused" ? null : value);
-		}
 	}
 
 	/// <summary>A standard action that has only a sequence number (&lt;CostInitialize Sequence="800"/&gt;).</summary>
@@ -123,8 +113,41 @@ namespace Almerex.Design
 		}
 	}
 
+	/// <summary>&lt;Show&gt; or &lt;Custom&gt;: placed before or after another action, or run when the installation ends.</summary>
+	public abstract class WixPlacedSequenceAction : WixSequenceActionBase
+	{
+		protected WixPlacedSequenceAction(object data, Wix project)
+			: base(data, project)
+		{
+		}
+
+		[Category("Position"), Description("The action this one runs before.")]
+		public string Before
+		{
+			get { return GetDataValue("Before"); }
+			set { SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value); }
+		}
+
+		[Category("Position"), Description("The action this one runs after.")]
+		public string After
+		{
+			get { return GetDataValue("After"); }
+			set { SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value); }
+		}
+
+		protected string GetExit()
+		{
+			return GetDataValue("OnExit") ?? "unused";
+		}
+
+		protected void SetExit(string value)
+		{
+			SetValue("OnExit", "OnExit", string.IsNullOrEmpty(value) || value == "unused" ? null : value);
+		}
+	}
+
 	/// <summary>&lt;Show&gt;: shows a dialog in a UI sequence.</summary>
-	public class WixShowSequenceAction : WixSequenceActionBase
+	public class WixShowSequenceAction : WixPlacedSequenceAction
 	{
 		public WixShowSequenceAction(S.Show data, Wix project)
 			: base(data, project)
@@ -142,20 +165,6 @@ namespace Almerex.Design
 			get { return Project == null ? null : Project.Find<WixDialog>(DataId); }
 		}
 
-		[Category("Position"), Description("The action this one runs before.")]
-		public string Before
-		{
-			get { return GetDataValue("Before"); }
-			set { SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value); }
-		}
-
-		[Category("Position"), Description("The action this one runs after.")]
-		public string After
-		{
-			get { return GetDataValue("After"); }
-			set { SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value); }
-		}
-
 		[Category("Position"), Description("Shown when the installation ends: success, cancel, error or suspend.")]
 		public string OnExit
 		{
@@ -171,7 +180,7 @@ namespace Almerex.Design
 	}
 
 	/// <summary>&lt;Custom&gt;: schedules a custom action.</summary>
-	public class WixCustomSequenceAction : WixSequenceActionBase
+	public class WixCustomSequenceAction : WixPlacedSequenceAction
 	{
 		public WixCustomSequenceAction(S.Custom data, Wix project)
 			: base(data, project)
@@ -187,20 +196,6 @@ namespace Almerex.Design
 		public WixCustomAction Action
 		{
 			get { return Project == null ? null : Project.Find<WixCustomAction>(DataId); }
-		}
-
-		[Category("Position"), Description("The action this one runs before.")]
-		public string Before
-		{
-			get { return GetDataValue("Before"); }
-			set { SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value); }
-		}
-
-		[Category("Position"), Description("The action this one runs after.")]
-		public string After
-		{
-			get { return GetDataValue("After"); }
-			set { SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value); }
 		}
 
 		[Category("Position"), Description("Runs when the installation ends: success, cancel, error or suspend.")]
