@@ -1,30 +1,20 @@
-using System.Windows.Forms;
 using Almerex.Design;
 
 namespace Almerex
 {
-	public class ErrorListPage : ListPage<WixError>
+	public class ErrorListPage : TextListPage<WixError>
 	{
 		// Error numbers from 25000 on are left to the installer's own messages.
 		private const int FirstCustomError = 25000;
 
 		public ErrorListPage(IWixDesignerHost events, Wix project)
-			: base(events, project)
+			: base(events, project, "Error", "Message")
 		{
-			this.ItemListView.AddColumns(new string[] { "Error", "Message" });
-			this.ItemListView.ShowGroups = false;
 		}
 
-		protected override ListViewItem Add(WixError element)
+		protected override string[] GetTexts(WixError element)
 		{
-			int imageIndex = this.ItemListView.SmallImageList.Images.IndexOfKey(this.GetImage(element));
-			return new ListViewItem(new string[] { element.Id, element.Value }, imageIndex);
-		}
-
-		protected override void Update(WixError element, ref ListViewItem item)
-		{
-			item.SubItems[0].Text = element.Id;
-			item.SubItems[1].Text = element.Value;
+			return new string[] { element.Id, element.Value };
 		}
 
 		protected override WixError AddNew(Wix project)

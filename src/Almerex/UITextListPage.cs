@@ -1,27 +1,17 @@
-using System.Windows.Forms;
 using Almerex.Design;
 
 namespace Almerex
 {
-	public class UITextListPage : ListPage<WixUIText>
+	public class UITextListPage : TextListPage<WixUIText>
 	{
 		public UITextListPage(IWixDesignerHost events, Wix project)
-			: base(events, project)
+			: base(events, project, "Id", "Text")
 		{
-			this.ItemListView.AddColumns(new string[] { "Id", "Text" });
-			this.ItemListView.ShowGroups = false;
 		}
 
-		protected override ListViewItem Add(WixUIText element)
+		protected override string[] GetTexts(WixUIText element)
 		{
-			int imageIndex = this.ItemListView.SmallImageList.Images.IndexOfKey(this.GetImage(element));
-			return new ListViewItem(new string[] { element.Id, element.Value }, imageIndex);
-		}
-
-		protected override void Update(WixUIText element, ref ListViewItem item)
-		{
-			item.SubItems[0].Text = element.Id;
-			item.SubItems[1].Text = element.Value;
+			return new string[] { element.Id, element.Value };
 		}
 
 		protected override WixUIText AddNew(Wix project)
