@@ -2,7 +2,7 @@
 //  - Data: the document is the tree of Almerex.Design.Serialize objects read by XmlSerializer (Document);
 //    every WixElement is a view over one data object (WixElement.Data). Unmodelled elements/attributes
 //    stay in the data (Items lists, AnyAttr) and are written back as they were read.
-//  - Sections: MainSection is the Product or Module (else the first Fragment); Sections lists every
+//  - Sections: MainSection is the Product or Module (else the first Fragment); _sections lists every
 //    Product/Module/Fragment loaded, the main file's first, then fragments resolved from other files.
 //    The sequence elements live in Section.Items (and in UI.Items for the UI sequences).
 //  - Hooks (partial methods, implement them in another part of this class): LoadSequences() runs once the
@@ -334,12 +334,6 @@ namespace Almerex.Design
 				}
 				return _sections.Count > 0 ? _sections[0] : null;
 			}
-		}
-
-		/// <summary>Every loaded section: those of the main file first.</summary>
-		internal IList<S.Section> Sections
-		{
-			get { return _sections.AsReadOnly(); }
 		}
 
 		public IEnumerable<WixFeature> RootFeatures
