@@ -64,47 +64,49 @@ namespace Almerex.Design
 		public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
 		public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
 
-		/// <summary>A property of the dialog form itself (its Id).</summary>
-		class OwnerPropertyDescriptor : PropertyDescriptor
+		/// <summary>A property shown in place of another one, not resettable.</summary>
+		abstract class WrappingPropertyDescriptor : PropertyDescriptor
 		{
-			readonly WixControlCustomTypeDescriptor _descriptor;
-			readonly PropertyDescriptor _property;
+			protected readonly WixControlCustomTypeDescriptor _descriptor;
+			protected readonly PropertyDescriptor _property;
 
-			public OwnerPropertyDescriptor(WixControlCustomTypeDescriptor descriptor, PropertyDescriptor property)
+			protected WrappingPropertyDescriptor(WixControlCustomTypeDescriptor descriptor, PropertyDescriptor property)
 				: base(property)
 			{
 				_descriptor = descriptor;
 				_property = property;
 			}
 
-			public override Type ComponentType { get { return _property.ComponentType; } }
 			public override Type PropertyType { get { return _property.PropertyType; } }
-			public override bool IsReadOnly { get { return _property.IsReadOnly; } }
 			public override bool CanResetValue(object component) { return false; }
 			public override void ResetValue(object component) { }
+		}
+
+		/// <summary>A property of the dialog form itself (its Id).</summary>
+		class OwnerPropertyDescriptor : WrappingPropertyDescriptor
+		{
+			public OwnerPropertyDescriptor(WixControlCustomTypeDescriptor descriptor, PropertyDescriptor property)
+				: base(descriptor, property)
+			{
+			}
+
+			public override Type ComponentType { get { return _property.ComponentType; } }
+			public override bool IsReadOnly { get { return _property.IsReadOnly; } }
 			public override bool ShouldSerializeValue(object component) { return true; }
 			public override object GetValue(object component) { return _property.GetValue(_descriptor._owner); }
 			public override void SetValue(object component, object value) { _property.SetValue(_descriptor._owner, value); }
 		}
 
 		/// <summary>An attribute of the WiX data, edited through the control: the control follows, the designer hears of it.</summary>
-		class DataPropertyDescriptor : PropertyDescriptor
+		class DataPropertyDescriptor : WrappingPropertyDescriptor
 		{
-			readonly WixControlCustomTypeDescriptor _descriptor;
-			readonly PropertyDescriptor _property;
-
 			public DataPropertyDescriptor(WixControlCustomTypeDescriptor descriptor, PropertyDescriptor property)
-				: base(property)
+				: base(descriptor, property)
 			{
-				_descriptor = descriptor;
-				_property = property;
 			}
 
 			public override Type ComponentType { get { return _descriptor._owner.GetType(); } }
-			public override Type PropertyType { get { return _property.PropertyType; } }
 			public override bool IsReadOnly { get { return _property.IsReadOnly || Name == "Type"; } }
-			public override bool CanResetValue(object component) { return false; }
-			public override void ResetValue(object component) { }
 			public override bool ShouldSerializeValue(object component) { return GetValue(component) != null; }
 
 			public override object GetValue(object component)
