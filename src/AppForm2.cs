@@ -240,6 +240,7 @@ namespace Almerex
 		private void toolStripMenuItem57_Click(object sender, System.EventArgs e)
 		{
 			statusBar.Visible = !statusBar.Visible;
+			if (Environment.OSVersion.Platform == PlatformID.Unix) toolStripContainer1.PerformLayout(); // Mono lays out the bottom panel again only on a resize
 		}
 
 		private void viewInstallerPropertiesMenuItem_Click(object sender, System.EventArgs e)

@@ -4,12 +4,12 @@ using System.ComponentModel;
 namespace Almerex.Design
 {
 	/// <summary>Mono's PropertyGrid drops the exception of a rejected value without a word: under Mono the
-	/// properties of the elements pass through this provider, whose setters show the message in the grid first.</summary>
+	/// properties of the elements and of the designer's dialogs and controls pass through this provider, whose setters show the message in the grid first.</summary>
 	sealed class RejectedValueProvider : TypeDescriptionProvider
 	{
 		readonly WixPropertyGrid _grid;
 
-		public RejectedValueProvider(WixPropertyGrid grid) : base(TypeDescriptor.GetProvider(typeof(WixElement)))
+		public RejectedValueProvider(WixPropertyGrid grid, Type type) : base(TypeDescriptor.GetProvider(type))
 		{
 			_grid = grid;
 		}
@@ -78,7 +78,8 @@ namespace Almerex.Design
 				}
 				catch (Exception e)
 				{
-					if (null != _grid.SelectedObjects && Array.IndexOf(_grid.SelectedObjects, component) >= 0)
+					if (null != _grid.SelectedObjects && Array.Exists(_grid.SelectedObjects, delegate (object selected)
+						{ return selected == component || selected is WixControlCustomTypeDescriptor && ((WixControlCustomTypeDescriptor)selected).Owner == component; }))
 					{
 						_grid.ShowError(e);
 					}

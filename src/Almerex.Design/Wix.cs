@@ -207,10 +207,17 @@ namespace Almerex.Design
 			}
 		}
 
-		/// <summary>Rejects an Id that isn't a WiX identifier or that another element of the kind has.</summary>
+		/// <summary>Rejects an Id that isn't a WiX identifier (an error's, a whole number) or that another element of the kind has.</summary>
 		internal void CheckId(WixElement element, string id)
 		{
-			if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, @"^[A-Za-z_][A-Za-z0-9_.]*$"))
+			if (element is WixError)
+			{
+				if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, @"^[0-9]+$"))
+				{
+					throw new ArgumentException("'" + id + "' is not a valid error number: use a whole number.");
+				}
+			}
+			else if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, @"^[A-Za-z_][A-Za-z0-9_.]*$"))
 			{
 				throw new ArgumentException("'" + id + "' is not a valid identifier: use letters, digits, '_' and '.', and begin with a letter or '_'.");
 			}

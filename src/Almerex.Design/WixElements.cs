@@ -683,7 +683,7 @@ namespace Almerex.Design
 		{
 		}
 
-		[Category("Condition"), Description("The condition expression.")]
+		[Category("Requirement"), Description("The condition expression.")]
 		public string Condition
 		{
 			get { return GetDataValue("Value"); }
@@ -728,7 +728,7 @@ namespace Almerex.Design
 		{
 		}
 
-		[Category("Condition"), Description("The text shown when the condition is false.")]
+		[Category("Requirement"), Description("The text shown when the condition is false.")]
 		public string Message
 		{
 			get { return GetDataValue("Message"); }

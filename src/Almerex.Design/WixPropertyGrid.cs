@@ -33,7 +33,10 @@ namespace Almerex.Design
             }
             else
             {
-                TypeDescriptor.AddProvider(new RejectedValueProvider(this), typeof(WixElement));
+                foreach (Type type in new Type[] { typeof(WixElement), typeof(WixDialogBase), typeof(Controls.WixControl) })
+                {
+                    TypeDescriptor.AddProvider(new RejectedValueProvider(this, type), type);
+                }
             }
         }
 

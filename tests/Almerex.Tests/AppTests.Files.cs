@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.Design;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -210,7 +211,7 @@ namespace Almerex.Tests
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Copies(false));
 			try
 			{
-				using (AppHarness app = new AppHarness())
+				using (AppHarness app = OpenSample(out _))
 				{
 					app.Answer(f =>
 					{
@@ -220,6 +221,11 @@ namespace Almerex.Tests
 					});
 					app.Click("toolStripMenuItem62");
 					Assert.False(app.Wix.DrawGrid);
+					app.Call("uiTreeView_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(AppHarness.Node(app.Field<TreeView>("uiTreeView"), "WelcomeDlg"), MouseButtons.Left, 2, 0, 0));
+					IDesignerHost host = ((Design.WixDialogDesignerForm)typeof(DialogPage).GetField("_designer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Page(app))).Host;
+					object rootDesigner = host.GetDesigner(host.RootComponent);
+					Assert.False((bool)rootDesigner.GetType().GetProperty("DrawGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rootDesigner)); // the designer follows the option
+					app.Field<TD.SandDock.SandDockManager>("documentManager").ActiveTabbedDocument.Close();
 					ApplicationSettings saved = ApplicationSettings.Load();
 					Assert.False(saved.ShowGrid);
 					Assert.Equal("/a;/b", saved.SearchDirs);

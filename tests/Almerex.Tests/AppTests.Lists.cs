@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -44,6 +46,17 @@ namespace Almerex.Tests
 			AppHarness.Pump();
 		}
 
+		/// <summary>The labels of every category and property the main window's grid shows.</summary>
+		static string[] GridLabels(AppHarness app)
+		{
+			GridItem root = app.Field<PropertyGrid>("propertyGrid").SelectedGridItem;
+			while (root.Parent != null)
+				root = root.Parent;
+			Func<GridItem, IEnumerable<string>> labels = null;
+			labels = item => new[] { item.Label }.Concat(item.GridItems.Cast<GridItem>().SelectMany(labels));
+			return labels(root).ToArray();
+		}
+
 		static object Invoke(object target, string method, params object[] args)
 		{
 			return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
@@ -60,8 +73,19 @@ namespace Almerex.Tests
 					app.Call("uiTreeView_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(AppHarness.Node(app.Field<TreeView>("uiTreeView"), node), MouseButtons.Left, 2, 0, 0));
 					Assert.Single(Rows(AppHarness.Find<ListView>(Page(app), l => true)));
 				}
+				WixError error = app.Wix.Find<WixError>("1301");
+				PropertyDescriptor errorId = TypeDescriptor.GetProperties(error)["Id"];
+				errorId.SetValue(error, "25001"); // an error's Id is its number
+				Assert.Equal("25001", error.Id);
+				Assert.ThrowsAny<Exception>(() => errorId.SetValue(error, "E25001"));
+
 				app.Click("viewLaunchConditionsMenuItem");
-				Assert.Equal(new[] { "VersionNT >= 500" }, Rows(AppHarness.Find<ListView>(Page(app), l => true)));
+				ListView conditions = AppHarness.Find<ListView>(Page(app), l => true);
+				Assert.Equal(new[] { "VersionNT >= 500" }, Rows(conditions));
+				conditions.Items[0].Selected = true;
+				AppHarness.Pump();
+				Assert.Contains("Condition", GridLabels(app)); // Mono's grid drops a category named like one of its properties
+				Assert.Contains("Message", GridLabels(app));
 
 				app.Click("viewInstallerPropertiesMenuItem");
 				Control page = Page(app);
@@ -108,8 +132,13 @@ namespace Almerex.Tests
 				custom.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "SetTarget").PerformClick();
 				Assert.Equal(new[] { "Show WelcomeDlg", "Show CancelDlg", "Custom SetTarget" }, Rows(list));
 				Assert.Equal("after WelcomeDlg", list.Items[2].SubItems[2].Text);
-
 				list.Items[0].Selected = false;
+				list.Items[2].Selected = true;
+				AppHarness.Pump();
+				Assert.Contains("Action", GridLabels(app));
+				Assert.Contains("Condition", GridLabels(app));
+				list.Items[2].Selected = false;
+
 				list.Items[1].Selected = true;
 				Edit(app, "Delete");
 				Assert.Equal(new[] { "Show WelcomeDlg", "Custom SetTarget" }, Rows(list));

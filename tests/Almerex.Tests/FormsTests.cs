@@ -258,42 +258,5 @@ namespace Almerex.Tests
 				Assert.Equal("", list.Columns[1].ImageKey);
 			}
 		}
-
-		[Fact]
-		public void OptionsAreKeptBetweenRuns()
-		{
-			string config = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			string oldConfig = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-			ApplicationSettings options = ApplicationSettings.Options;
-			bool showGrid = options.ShowGrid;
-			string dirs = options.SearchDirs;
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-			try
-			{
-				Assert.Equal(".", ApplicationSettings.Load().SearchDirs);
-				using (ApplicationSettingsForm form = new ApplicationSettingsForm())
-				{
-					form.Show();
-					((CheckBox)Find(form, "showGridCheckBox")).Checked = !showGrid;
-					Find(form, "searchDirsTextBox").Text = "/a; ;/b;";
-					Click(form, "okButton");
-				}
-
-				ApplicationSettings next = ApplicationSettings.Load();
-				Assert.NotSame(options, next);
-				Assert.Equal(!showGrid, next.ShowGrid);
-				Assert.Equal("/a;/b", next.SearchDirs);
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfig);
-				options.ShowGrid = showGrid;
-				options.SearchDirs = dirs;
-				if (Directory.Exists(config))
-				{
-					Directory.Delete(config, true);
-				}
-			}
-		}
 	}
 }

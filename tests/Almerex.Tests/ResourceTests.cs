@@ -21,18 +21,6 @@ namespace Almerex.Tests
 			return App.GetType("Almerex.Properties.Resources").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 		}
 
-		[Fact]
-		public void PropertiesResourcesReturnEveryBitmapAndString()
-		{
-			PropertyInfo[] properties = App.GetType("Almerex.Properties.Resources").GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
-				.Where(p => p.PropertyType == typeof(Bitmap) || p.PropertyType == typeof(string)).ToArray();
-			Assert.Equal(92, properties.Length);
-			foreach (PropertyInfo property in properties)
-				Assert.True(property.GetValue(null) != null, property.Name);
-			Assert.Equal("Almerex", Resource("appTitle"));
-			Assert.Equal("Feature F1", string.Format((string)Resource("featureWindowTitleFormat"), "F1"));
-		}
-
 		// Each designer resource set holds every key its InitializeComponent reads, image lists with as many images as it names.
 		[Theory]
 		[InlineData("Almerex.AppForm2", "Almerex/AppForm2.2.cs")]

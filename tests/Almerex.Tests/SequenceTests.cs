@@ -208,21 +208,26 @@ namespace Almerex.Tests
 			Assert.Equal("ForceReboot||after CA", rows()[3]);
 			WixStandardSequenceAction reboot = (WixStandardSequenceAction)list.Items[3].Tag;
 
-			// Drag ForceReboot onto RemoveExistingProducts: After is set and the row moves below it.
+			// Drag ForceReboot onto RemoveExistingProducts: After is set (Before cleared) and the row moves below it.
+			reboot.Before = "InstallFinalize";
 			list.Items[0].Selected = false;
 			list.Items[1].Selected = true;
 			MethodInfo dragDrop = typeof(ActionSequencePage).GetMethod("ItemListView_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic);
 			Action<WixElement> drop = dragged => dragDrop.Invoke(page, new object[] { list, new DragEventArgs(new DataObject(new WixElementId(dragged)), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
 			drop(reboot);
 			Assert.Equal("RemoveExistingProducts", reboot.After);
+			Assert.Null(reboot.Before);
 			Assert.Equal("ForceReboot||after RemoveExistingProducts", rows()[2]);
 
 			// Drag the Custom action onto CostInitialize (a sequence-only action): its After moves there, its Sequence clears.
 			WixSequenceActionBase cost = (WixSequenceActionBase)list.Items[3].Tag;
+			WixCustomSequenceAction custom = (WixCustomSequenceAction)list.Items[0].Tag;
+			custom.Before = "InstallFinalize";
 			list.Items[1].Selected = false;
 			list.Items[3].Selected = true;
-			drop((WixElement)list.Items[0].Tag);
+			drop(custom);
 			Assert.Equal("Custom CA|NOT Installed|after CostInitialize", rows()[3]);
+			Assert.Null(custom.Before);
 
 			// Dragging CostInitialize (no After) onto ForceReboot gives it ForceReboot's Sequence (none).
 			list.Items[3].Selected = false;

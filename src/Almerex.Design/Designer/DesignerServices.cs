@@ -67,10 +67,12 @@ namespace Almerex.Design
 	class DesignerOptions : IDesignerOptionService
 	{
 		readonly Size _gridSize;
+		readonly bool _showGrid;
 
-		public DesignerOptions(Size gridSize)
+		public DesignerOptions(Size gridSize, bool showGrid)
 		{
 			_gridSize = gridSize;
+			_showGrid = showGrid;
 		}
 
 		public object GetOptionValue(string pageName, string valueName)
@@ -81,6 +83,7 @@ namespace Almerex.Design
 					return _gridSize;
 				case "ShowGrid":
 				case "DrawGrid":
+					return _showGrid;
 				case "SnapToGrid":
 					return true;
 			}

@@ -20,6 +20,11 @@ namespace Almerex.Design
 			_owner = owner;
 		}
 
+		internal Control Owner
+		{
+			get { return _owner; }
+		}
+
 		object Data
 		{
 			get { return _owner is WixControl ? (object)((WixControl)_owner).Data : ((WixDialogBase)_owner).Owner.DialogData; }

@@ -49,7 +49,7 @@ namespace Almerex.Design
 			ServiceContainer services = new ServiceContainer();
 			services.AddService(typeof(IToolboxService), _toolbox);
 			services.AddService(typeof(IMenuCommandService), this);
-			services.AddService(typeof(IDesignerOptionService), new DesignerOptions(_gridSize));
+			services.AddService(typeof(IDesignerOptionService), new DesignerOptions(_gridSize, dialog.Owner.Project.DrawGrid));
 			services.AddService(typeof(INameCreationService), new DesignerNames());
 			services.AddService(typeof(WixDialogDesignerForm), this);
 			_surface = new DesignSurface(services);

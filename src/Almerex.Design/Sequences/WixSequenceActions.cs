@@ -21,10 +21,10 @@ namespace Almerex.Design
 			get { return base.Id; }
 		}
 
-		[Category("Action"), Description("The action.")]
+		[Category("Sequence Action"), Description("The action.")]
 		public abstract WixSequenceActionType ActionType { get; }
 
-		[Category("Action"), Description("The condition the action runs under."), TypeConverter(typeof(ExpandableObjectConverter))]
+		[Category("Sequence Action"), Description("The condition the action runs under."), TypeConverter(typeof(ExpandableObjectConverter))]
 		public WixCondition Condition
 		{
 			get { return _condition ?? (_condition = new WixSequenceActionCondition(this)); }
@@ -102,14 +102,22 @@ namespace Almerex.Design
 		public string Before
 		{
 			get { return GetDataValue("Before"); }
-			set { SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value); }
+			set
+			{
+				SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value);
+				if (Before != null) After = null; // an action is placed by one of Before or After
+			}
 		}
 
 		[Category("Position"), Description("The action this one runs after.")]
 		public string After
 		{
 			get { return GetDataValue("After"); }
-			set { SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value); }
+			set
+			{
+				SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value);
+				if (After != null) Before = null; // an action is placed by one of Before or After
+			}
 		}
 	}
 
@@ -125,14 +133,22 @@ namespace Almerex.Design
 		public string Before
 		{
 			get { return GetDataValue("Before"); }
-			set { SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value); }
+			set
+			{
+				SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value);
+				if (Before != null) After = null; // an action is placed by one of Before or After
+			}
 		}
 
 		[Category("Position"), Description("The action this one runs after.")]
 		public string After
 		{
 			get { return GetDataValue("After"); }
-			set { SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value); }
+			set
+			{
+				SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value);
+				if (After != null) Before = null; // an action is placed by one of Before or After
+			}
 		}
 
 		protected string GetExit()
@@ -159,7 +175,7 @@ namespace Almerex.Design
 			get { return WixSequenceActionType.Show; }
 		}
 
-		[Category("Action"), Description("The dialog shown.")]
+		[Category("Sequence Action"), Description("The dialog shown.")]
 		public WixDialog Dialog
 		{
 			get { return Project == null ? null : Project.Find<WixDialog>(DataId); }
@@ -192,7 +208,7 @@ namespace Almerex.Design
 			get { return WixSequenceActionType.Custom; }
 		}
 
-		[Category("Action"), Description("The custom action run.")]
+		[Category("Sequence Action"), Description("The custom action run.")]
 		public WixCustomAction Action
 		{
 			get { return Project == null ? null : Project.Find<WixCustomAction>(DataId); }
@@ -230,7 +246,7 @@ namespace Almerex.Design
 			get { return null; }
 		}
 
-		[Category("Condition"), Description("The condition expression.")]
+		[Category("Requirement"), Description("The condition expression.")]
 		public new string Condition
 		{
 			get { return base.Condition; }
