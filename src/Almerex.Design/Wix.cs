@@ -210,16 +210,11 @@ namespace Almerex.Design
 		/// <summary>Rejects an Id that isn't a WiX identifier (an error's, a whole number) or that another element of the kind has.</summary>
 		internal void CheckId(WixElement element, string id)
 		{
-			if (element is WixError)
+			bool error = element is WixError;
+			if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, error ? @"^[0-9]+$" : @"^[A-Za-z_][A-Za-z0-9_.]*$"))
 			{
-				if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, @"^[0-9]+$"))
-				{
-					throw new ArgumentException("'" + id + "' is not a valid error number: use a whole number.");
-				}
-			}
-			else if (id == null || !System.Text.RegularExpressions.Regex.IsMatch(id, @"^[A-Za-z_][A-Za-z0-9_.]*$"))
-			{
-				throw new ArgumentException("'" + id + "' is not a valid identifier: use letters, digits, '_' and '.', and begin with a letter or '_'.");
+				throw new ArgumentException(error ? "'" + id + "' is not a valid error number: use a whole number."
+					: "'" + id + "' is not a valid identifier: use letters, digits, '_' and '.', and begin with a letter or '_'.");
 			}
 			Type kind = KindOf(element);
 			foreach (WixElement other in Enum<WixElement>())

@@ -84,8 +84,9 @@ namespace Almerex.Tests
 				Assert.Equal(new[] { "VersionNT >= 500" }, Rows(conditions));
 				conditions.Items[0].Selected = true;
 				AppHarness.Pump();
-				Assert.Contains("Condition", GridLabels(app)); // Mono's grid drops a category named like one of its properties
-				Assert.Contains("Message", GridLabels(app));
+				string[] labels = GridLabels(app);
+				Assert.Contains("Condition", labels); // Mono's grid drops a category named like one of its properties
+				Assert.Contains("Message", labels);
 
 				app.Click("viewInstallerPropertiesMenuItem");
 				Control page = Page(app);
@@ -135,8 +136,9 @@ namespace Almerex.Tests
 				list.Items[0].Selected = false;
 				list.Items[2].Selected = true;
 				AppHarness.Pump();
-				Assert.Contains("Action", GridLabels(app));
-				Assert.Contains("Condition", GridLabels(app));
+				string[] labels = GridLabels(app);
+				Assert.Contains("Action", labels);
+				Assert.Contains("Condition", labels);
 				list.Items[2].Selected = false;
 
 				list.Items[1].Selected = true;

@@ -42,6 +42,16 @@ namespace Almerex.Design
 			get { return false; }
 		}
 
+		/// <summary>Sets Before or After; an action is placed by one of them, so setting one clears the other.</summary>
+		protected void SetPlace(string name, string other, string value)
+		{
+			SetValue(name, name, string.IsNullOrEmpty(value) ? null : value);
+			if (GetDataValue(name) != null)
+			{
+				SetValue(other, other, null);
+			}
+		}
+
 		internal void SetCondition(string condition)
 		{
 			SetValue("Condition", "Value", string.IsNullOrEmpty(condition) ? null : condition);
@@ -102,22 +112,14 @@ namespace Almerex.Design
 		public string Before
 		{
 			get { return GetDataValue("Before"); }
-			set
-			{
-				SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value);
-				if (Before != null) After = null; // an action is placed by one of Before or After
-			}
+			set { SetPlace("Before", "After", value); }
 		}
 
 		[Category("Position"), Description("The action this one runs after.")]
 		public string After
 		{
 			get { return GetDataValue("After"); }
-			set
-			{
-				SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value);
-				if (After != null) Before = null; // an action is placed by one of Before or After
-			}
+			set { SetPlace("After", "Before", value); }
 		}
 	}
 
@@ -133,22 +135,14 @@ namespace Almerex.Design
 		public string Before
 		{
 			get { return GetDataValue("Before"); }
-			set
-			{
-				SetValue("Before", "Before", string.IsNullOrEmpty(value) ? null : value);
-				if (Before != null) After = null; // an action is placed by one of Before or After
-			}
+			set { SetPlace("Before", "After", value); }
 		}
 
 		[Category("Position"), Description("The action this one runs after.")]
 		public string After
 		{
 			get { return GetDataValue("After"); }
-			set
-			{
-				SetValue("After", "After", string.IsNullOrEmpty(value) ? null : value);
-				if (After != null) Before = null; // an action is placed by one of Before or After
-			}
+			set { SetPlace("After", "Before", value); }
 		}
 
 		protected string GetExit()
