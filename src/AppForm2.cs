@@ -386,7 +386,7 @@ namespace Almerex
 			choice.fragmentList.DoubleClick += delegate(object o, EventArgs e)
 			{
 				// Simulate OK.
-				NativeMethods.PostMessage(this.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)NativeMethods.VK_RETURN, IntPtr.Zero);
+				NativeMethods.PostMessage(choice.fragmentList.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)NativeMethods.VK_RETURN, IntPtr.Zero);
 			};
 
 			if (openWixFileDialog.Show() && choice.fragmentList.SelectedItems.Count != 0)

@@ -14,7 +14,7 @@ namespace Almerex
 		private Wix _project;
 		private IWixDesignerHost _events;
 
-		private static WixSequenceType _currentSequence = WixSequenceType.InstallExecuteSequence;
+		private WixSequenceType _currentSequence = WixSequenceType.InstallExecuteSequence;
 
 		public ActionSequencePage(IWixDesignerHost host, Wix project)
 		{
@@ -523,6 +523,12 @@ namespace Almerex
 						this.GetCurrentSequence().Add( show );
 						element = show;
 					}
+				}
+				else if (element is WixCustomAction && null != this.GetSelectedAction())
+				{
+					WixCustomSequenceAction custom = new WixCustomSequenceAction( new Almerex.Design.Serialize.Custom() { Action = element.Id }, this._project );
+					this.GetCurrentSequence().Add( custom );
+					element = custom;
 				}
 
 				if (element is WixSequenceActionBase)

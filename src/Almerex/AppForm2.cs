@@ -375,7 +375,7 @@ namespace Almerex
                 !(documentManager.ActiveTabbedDocument.Tag is WixElement))
             {
                 WixElement found = this.GetSelectedElement<Design.WixElement>(projectTreeView);
-                if (null == found && _wix.IsProduct)
+                if (null == found && null != _wix && _wix.IsProduct)
                 {
                     found = this.GetSelectedElement<Design.WixElement>(featuresTreeView);
                 }
@@ -384,7 +384,7 @@ namespace Almerex
                     found = this.GetSelectedElement<Design.WixElement>(uiTreeView);
                 }
 
-                OnSelectionChanged(null);
+                OnSelectionChanged(found);
             }
             else if (documentManager.ActiveTabbedDocument.Tag is WixElement)
             {
@@ -528,6 +528,7 @@ namespace Almerex
                 _wix           = null;
                 _wixProperties = null;
                 NewProject(Almerex.Properties.Resources.NewProduct);
+                return; // NewProject titles the window
             }
 
             statusBarLabel.Text = "Ready";

@@ -488,10 +488,8 @@ namespace Almerex
                 foreach (Filter element in selectedItems)
                 {
                     // include section if same section otherwise force it to be embedded
-                    xml += Wix.ConvertToXml(element.Serialize(), fragment);
+                    xml += Wix.ConvertToXml(element.Serialize(), element.Section == fragment ? fragment : null);
                     xml += "\r\n";
-
-                    fragment = null;
                 }
 
                 DataObject data = new DataObject();

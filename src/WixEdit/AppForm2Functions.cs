@@ -136,7 +136,7 @@ namespace Almerex
             foreach (string searchDir in ApplicationSettings.Options.SearchDirs.Split(';'))
             {
                 string trim = searchDir.TrimStart();
-                if (!_searchDirs.Contains(trim))
+                if (Directory.Exists(trim) && !_searchDirs.Contains(trim))
                 {
                     _searchDirs.Add(trim);
                 }

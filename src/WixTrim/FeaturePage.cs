@@ -181,7 +181,7 @@ namespace Almerex
                         WixMerge merge = (WixMerge)wixElement;
                         viewItem.SubItems[0].Text = merge.Id + " (" + merge.GetFileName() + ")";
                         viewItem.SubItems[1].Text = merge.Directory.TargetPath;
-                        viewItem.SubItems[2].Text = merge.Id;
+                        viewItem.SubItems[2].Text = string.Empty;
                     }
 
                     viewItem.ListView.Invalidate(viewItem.Bounds);

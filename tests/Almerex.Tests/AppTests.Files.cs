@@ -28,7 +28,7 @@ namespace Almerex.Tests
 		static AppHarness Open(string file, params object[] answers)
 		{
 			ApplicationSettings.Options.AutoResolveReferences = true;
-			ApplicationSettings.Options.SearchDirs = ".";
+			ApplicationSettings.Options.SearchDirs = ".;" + Path.Combine(Path.GetTempPath(), "almerex-removed"); // a search folder since removed is passed over
 			AppHarness app = new AppHarness();
 			FileDialog(app, file, "Open");
 			app.Answer("No");

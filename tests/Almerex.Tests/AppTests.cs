@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Almerex.Design;
 using Xunit;
@@ -24,6 +25,10 @@ namespace Almerex.Tests
 				Assert.NotEmpty(app.Field<TreeView>("featuresTreeView").Nodes);
 				Assert.NotEmpty(app.Field<TreeView>("uiTreeView").Nodes);
 			}
+
+			// Before a project is loaded (the layout restored at start may change the active tab), a tab change fails nothing.
+			using (AppForm2 form = new AppForm2())
+				((TD.SandDock.DockControl)typeof(AppForm2).GetField("startPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Close();
 		}
 	}
 }

@@ -242,6 +242,12 @@ namespace Almerex.Tests
 			page.SelectView(WixSequenceType.UISequence);
 			Assert.Equal(new[] { "Show Welcome||after CostFinalize", "Show Exit||on success", "LaunchConditions|1|after AppSearch" }, rows());
 			page.Close();
+
+			// Another page shows the sequence its label names, not the one this page was switched to.
+			ActionSequencePage second = new ActionSequencePage(new Host(), wix);
+			Assert.All(((ListView)typeof(ActionSequencePage).GetField("ItemListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(second)).Items.Cast<ListViewItem>(),
+				item => Assert.Same(wix[WixSequenceType.Execution], ((WixSequenceActionBase)item.Tag).Parent));
+			second.Close();
 		}
 	}
 }

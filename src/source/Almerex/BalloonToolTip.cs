@@ -200,6 +200,9 @@ namespace Almerex
                 managedTip.Dispose();
                 return;
             }
+            Control tool = Control.FromHandle(ti.hwnd);
+            if (tool != null)
+                tool.Layout -= tool_Layout;
             this.DestroyHandle();
         }
 

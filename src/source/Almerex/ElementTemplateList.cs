@@ -129,13 +129,13 @@ namespace Almerex
             // Templates without an image get no image index.
             if (template.Image != null)
             {
+                string key = template.Category + "/" + template.DisplayName;
+
                 // Search our image collection for the template image.
                 for (int i = 0; i < this.templateListView.SmallImageList.Images.Count; i++)
                 {
-                    Image g = this.templateListView.SmallImageList.Images[i];
-
-                    // Use tags to search the image list.
-                    if (g.Tag == template)
+                    // Use keys to search the image list: its indexer returns a copy, without the Tag.
+                    if (this.templateListView.SmallImageList.Images.Keys[i] == key)
                     {
                         index = i;
                         break;
@@ -147,7 +147,7 @@ namespace Almerex
                 {
                     index = this.templateListView.SmallImageList.Images.Add(template.Image, template.ImageTransparentColor);
 
-                    this.templateListView.SmallImageList.Images[index].Tag = template;
+                    this.templateListView.SmallImageList.Images.SetKeyName(index, key);
                 }
             }
 
