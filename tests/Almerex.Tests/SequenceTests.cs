@@ -196,7 +196,8 @@ namespace Almerex.Tests
 			Wix wix = Load();
 			ActionSequencePage page = new ActionSequencePage(new Host(), wix);
 			page.SelectView(WixSequenceType.Execution);
-			ListView list = (ListView)typeof(ActionSequencePage).GetField("ItemListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+			FieldInfo itemListView = typeof(ActionSequencePage).GetField("ItemListView", BindingFlags.Instance | BindingFlags.NonPublic);
+			ListView list = (ListView)itemListView.GetValue(page);
 			Assert.NotEqual(IntPtr.Zero, list.Handle);
 			Func<string[]> rows = () => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + "|" + i.SubItems[1].Text + "|" + i.SubItems[2].Text).ToArray();
 			Assert.Equal(new[] { "Custom CA|NOT Installed|after InstallFiles", "RemoveExistingProducts||after InstallValidate", "CostInitialize||800" }, rows());
@@ -245,7 +246,7 @@ namespace Almerex.Tests
 
 			// Another page shows the sequence its label names, not the one this page was switched to.
 			ActionSequencePage second = new ActionSequencePage(new Host(), wix);
-			Assert.All(((ListView)typeof(ActionSequencePage).GetField("ItemListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(second)).Items.Cast<ListViewItem>(),
+			Assert.All(((ListView)itemListView.GetValue(second)).Items.Cast<ListViewItem>(),
 				item => Assert.Same(wix[WixSequenceType.Execution], ((WixSequenceActionBase)item.Tag).Parent));
 			second.Close();
 		}
