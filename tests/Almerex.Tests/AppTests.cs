@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Almerex.Design;
 using Xunit;
@@ -28,7 +27,7 @@ namespace Almerex.Tests
 
 			// Before a project is loaded (the layout restored at start may change the active tab), a tab change fails nothing.
 			using (AppForm2 form = new AppForm2())
-				((TD.SandDock.DockControl)typeof(AppForm2).GetField("startPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Close();
+				Of<TD.SandDock.DockControl>(form, "startPage").Close();
 		}
 	}
 }
