@@ -151,7 +151,7 @@ namespace Almerex.Design
                 y = gridRectangle.Contains(Control.MousePosition) ? Control.MousePosition.Y : gridRectangle.Top;
             }
 
-            _gridValidationTooltip.Show(x, y, message, caption, BalooonToolTipIcon.Warning);
+            _gridValidationTooltip.Show(x, y, message, caption, BalloonToolTipIcon.Warning);
 
             return DialogResult.Cancel;
         }

@@ -23,11 +23,11 @@ namespace Almerex.Tests
 
 		// Each designer resource set holds every key its InitializeComponent reads, image lists with as many images as it names.
 		[Theory]
-		[InlineData("Almerex.AppForm2", "Almerex/AppForm2.2.cs")]
+		[InlineData("Almerex.AppForm2", "Almerex/AppForm2.Designer.cs")]
 		[InlineData("Almerex.ActionSequencePage", "Almerex/ActionSequencePage.Designer.cs")]
 		[InlineData("Almerex.ComponentPage", "Almerex/ComponentPage.cs")]
-		[InlineData("Almerex.DialogPage", "WixTrim/DialogPage.cs")]
-		[InlineData("Almerex.FeaturePage", "WixTrim/FeaturePage.Designer.cs")]
+		[InlineData("Almerex.DialogPage", "Almerex/DialogPage.cs")]
+		[InlineData("Almerex.FeaturePage", "Almerex/FeaturePage.Designer.cs")]
 		[InlineData("Almerex.Templates.Wizards.ParentDirectoryPropertyPage", "Almerex/ParentDirectoryPropertyPage.Designer.cs")]
 		public void DesignerResourcesHoldEveryKeyTheCodeReads(string baseName, string source)
 		{

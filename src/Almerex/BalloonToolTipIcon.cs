@@ -3,7 +3,7 @@ namespace Almerex
 	/// <summary>
 	/// Icon of a BalloonToolTip title; the values are the Win32 TTI_* codes.
 	/// </summary>
-	public enum BalooonToolTipIcon
+	public enum BalloonToolTipIcon
 	{
 		None = 0,
 		Info = 1,

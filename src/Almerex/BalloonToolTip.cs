@@ -164,7 +164,7 @@ namespace Almerex
         /// <param name="icon">Icon to display in balloon tip.</param>
         /// <remarks>It is key, that the BalloonToolTip is shown right away and not delayed,
         /// otherwise the ToolTip is not at the cursor position but in the Desktop window corner.</remarks>
-        public void Show(int x, int y, string message, string title, BalooonToolTipIcon icon)
+        public void Show(int x, int y, string message, string title, BalloonToolTipIcon icon)
         {
             if (null != managedTip)
             {
