@@ -1771,7 +1771,7 @@ namespace Almerex
             this.viewStandardToolbarMenuItem.Name = "viewStandardToolbarMenuItem";
             this.viewStandardToolbarMenuItem.Size = new System.Drawing.Size(145, 22);
             this.viewStandardToolbarMenuItem.Text = "&Standard";
-            this.viewStandardToolbarMenuItem.Click += new System.EventHandler(this.toolStripMenuItem55_Click);
+            this.viewStandardToolbarMenuItem.Click += new System.EventHandler(this.viewStandardToolbarMenuItem_Click);
             // 
             // toolStripMenuItem56
             // 
@@ -1791,7 +1791,7 @@ namespace Almerex
             this.viewStatusBarMenuItem.Name = "viewStatusBarMenuItem";
             this.viewStatusBarMenuItem.Size = new System.Drawing.Size(145, 22);
             this.viewStatusBarMenuItem.Text = "S&tatus";
-            this.viewStatusBarMenuItem.Click += new System.EventHandler(this.toolStripMenuItem57_Click);
+            this.viewStatusBarMenuItem.Click += new System.EventHandler(this.viewStatusBarMenuItem_Click);
             // 
             // toolStripSeparator30
             // 

@@ -232,12 +232,12 @@ namespace Almerex
 
 		#region menu item event handlers
 
-		private void toolStripMenuItem55_Click(object sender, System.EventArgs e)
+		private void viewStandardToolbarMenuItem_Click(object sender, System.EventArgs e)
 		{
 			toolStrip1.Visible = !toolStrip1.Visible;
 		}
 
-		private void toolStripMenuItem57_Click(object sender, System.EventArgs e)
+		private void viewStatusBarMenuItem_Click(object sender, System.EventArgs e)
 		{
 			statusBar.Visible = !statusBar.Visible;
 			if (Environment.OSVersion.Platform == PlatformID.Unix) toolStripContainer1.PerformLayout(); // Mono lays out the bottom panel again only on a resize
