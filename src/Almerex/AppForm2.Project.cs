@@ -161,7 +161,7 @@ namespace Almerex
             }
 
             TabbedDocument pageToBeClosed = FindPageWithTag(e.Component);
-            if (null != (object)pageToBeClosed)
+            if (null != pageToBeClosed)
             {
                 pageToBeClosed.Close();
             }

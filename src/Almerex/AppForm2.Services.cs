@@ -127,7 +127,7 @@ namespace Almerex
                     templates.Add(t);
                 }
             }
-            return (ElementType)(object)CreateElement(templates.ToArray());
+            return (ElementType)CreateElement(templates.ToArray());
         }
 
         TemplateType IElementTemplateService.GetTemplate<TemplateType>()
@@ -136,7 +136,7 @@ namespace Almerex
             {
                 if (t is TemplateType)
                 {
-                    return (TemplateType)(object)t;
+                    return (TemplateType)t;
                 }
             }
 
@@ -285,7 +285,7 @@ namespace Almerex
         {
             object obj = (element is WixDialog) ? ((WixDialog)element).Properties : element;
             object[] objs = obj == null ? new object[0] : new object[] { obj };
-            ((IWixDesignerHost)this).OnSelectionChanged(objs, null);
+            OnSelectionChanged(objs, null);
         }
 
         public void EditDialog(WixDialog dlg)
