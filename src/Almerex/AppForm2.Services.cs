@@ -90,8 +90,7 @@ namespace Almerex
 
         private WixElement CreateElement(IElementTemplate[] templates)
         {
-            WixElement element = _newElementForm.CreateElement(templates, _wixProperties, this);
-            return element;
+            return _newElementForm.CreateElement(templates, _wixProperties, this);
         }
 
         private bool IsElementTemplateEnabled(IElementTemplate template)

@@ -440,8 +440,7 @@ namespace Almerex
                 }
 
                 // If yes, save the document. 
-                bool promptYesNo = DialogResult.Yes == dr;
-                if (promptYesNo)
+                if (DialogResult.Yes == dr)
                 {
                     string filename = _wix.FileName;
                     if (null == filename)
