@@ -266,11 +266,11 @@ namespace Almerex
             WixElement found = null;
             
             if (e.DockControl == projectWindow)
-                found            = this.GetSelectedElement<Design.WixElement>(projectTreeView);
+                found            = this.GetSelectedElement<WixElement>(projectTreeView);
             else if (e.DockControl == uiWindow)
-                found            = this.GetSelectedElement<Design.WixElement>(uiTreeView);
+                found            = this.GetSelectedElement<WixElement>(uiTreeView);
             else if (e.DockControl == featureWindow)
-                found            = this.GetSelectedElement<Design.WixElement>(featuresTreeView);
+                found            = this.GetSelectedElement<WixElement>(featuresTreeView);
 
             if (null != found)
             {
@@ -280,22 +280,22 @@ namespace Almerex
 
         private WixFeature GetSelectedFeature()
         {
-            return this.GetSelectedElement<Design.WixFeature>(featuresTreeView);
+            return this.GetSelectedElement<WixFeature>(featuresTreeView);
         }
 
         private WixComponent GetSelectedComponent()
         {
-            return this.GetSelectedElement<Design.WixComponent>(projectTreeView);
+            return this.GetSelectedElement<WixComponent>(projectTreeView);
         }
 
         private WixDirectory GetSelectedDirectory()
         {
-            return this.GetSelectedElement<Design.WixDirectory>(projectTreeView);
+            return this.GetSelectedElement<WixDirectory>(projectTreeView);
         }
 
         private WixDialog GetSelectedDialog()
         {
-            return this.GetSelectedElement<Design.WixDialog>(uiTreeView);
+            return this.GetSelectedElement<WixDialog>(uiTreeView);
         }
 
         private void directoryContextMenuStrip_Opening(object sender, CancelEventArgs e)
@@ -374,14 +374,14 @@ namespace Almerex
             if (null == documentManager.ActiveTabbedDocument ||
                 !(documentManager.ActiveTabbedDocument.Tag is WixElement))
             {
-                WixElement found = this.GetSelectedElement<Design.WixElement>(projectTreeView);
+                WixElement found = this.GetSelectedElement<WixElement>(projectTreeView);
                 if (null == found && null != _wix && _wix.IsProduct)
                 {
-                    found = this.GetSelectedElement<Design.WixElement>(featuresTreeView);
+                    found = this.GetSelectedElement<WixElement>(featuresTreeView);
                 }
                 if (null == found)
                 {
-                    found = this.GetSelectedElement<Design.WixElement>(uiTreeView);
+                    found = this.GetSelectedElement<WixElement>(uiTreeView);
                 }
 
                 OnSelectionChanged(found);
