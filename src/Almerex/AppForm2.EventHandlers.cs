@@ -398,7 +398,7 @@ namespace Almerex
                 }
 				_wix.InsertFileFragments(openWixFileDialog.SelectedPath, fragments);
 			}
-			choice.Dispose();;
+			choice.Dispose();
 		}
 
 		private void toolStripMenuItem67_Click(object sender, System.EventArgs e)

@@ -230,7 +230,7 @@ namespace Almerex
 
         private void OnComponentChanged(WixElement wixElement)
         {
-            TreeView treeView = (wixElement) is WixFeature ? featuresTreeView : (wixElement) is WixDialog ? uiTreeView : projectTreeView;
+            TreeView treeView = wixElement is WixFeature ? featuresTreeView : wixElement is WixDialog ? uiTreeView : projectTreeView;
             TreeNode node = FindNodeWithTag(wixElement, treeView.Nodes);
             if (node != null)
             {
