@@ -225,7 +225,7 @@ namespace Almerex
 
 		public void MergeMenu( MenuStrip appMenu )
 		{
-			bool didMerge = ToolStripManager.Merge( this.pageMenu, appMenu );
+			ToolStripManager.Merge( this.pageMenu, appMenu );
 		}
 
 		private void newFileMenuItem_Click( object sender, EventArgs e )

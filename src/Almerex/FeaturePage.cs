@@ -685,7 +685,7 @@ namespace Almerex
 
         public void MergeMenu(MenuStrip appMenu)
         {
-            bool result = ToolStripManager.Merge(this.pageMenu, appMenu);
+            ToolStripManager.Merge(this.pageMenu, appMenu);
         }
 
         #region Unimplemented code
