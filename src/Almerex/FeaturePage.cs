@@ -594,12 +594,12 @@ namespace Almerex
             availableComponentsContextMenuStrip.Items.Clear();
             foreach (WixComponent component in _feature.Project.Enum<WixComponent>())
             {
-                bool check = (null == _feature.ComponentReferences[component.Id]);
+                bool unreferenced = (null == _feature.ComponentReferences[component.Id]);
                 ToolStripMenuItem itemMenu = (ToolStripMenuItem)availableComponentsContextMenuStrip.Items.Add(component.Id);
                 itemMenu.Tag = component;
                 itemMenu.ToolTipText = "Location: " + component.Directory.TargetPath;
-                itemMenu.Checked = !check;
-                if (check)
+                itemMenu.Checked = !unreferenced;
+                if (unreferenced)
                 {
                     itemMenu.Click += addComponentRefMenuItem_Click;
                 }
@@ -623,12 +623,12 @@ namespace Almerex
             availableMergersContextMenuStrip.Items.Clear();
             foreach (WixMerge merger in _feature.Project.Enum<WixMerge>())
             {
-                bool check = (null == _feature.ModuleReferences[merger.Id]);
+                bool unreferenced = (null == _feature.ModuleReferences[merger.Id]);
                 ToolStripMenuItem itemMenu = (ToolStripMenuItem)availableMergersContextMenuStrip.Items.Add(merger.Id);
                 itemMenu.Tag = merger;
                 itemMenu.ToolTipText = "Location: " + merger.Directory.TargetPath;
-                itemMenu.Checked = !check;
-                if (check)
+                itemMenu.Checked = !unreferenced;
+                if (unreferenced)
                 {
                     itemMenu.Click += addMergeRefMenuItem_Click;
                 }
