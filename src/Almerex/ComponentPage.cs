@@ -128,7 +128,7 @@ namespace Almerex
 			}
 			else if( wixElement is WixComponent.WixComponentItem )
 			{
-				ListViewItem item = this.FindItemWithTag( ( WixComponent.WixComponentItem ) wixElement );
+				ListViewItem item = this.FindItemWithTag( wixElement );
 
 				if( null != item )
 				{
