@@ -182,10 +182,9 @@ namespace Almerex
 		void AddSubComponent( WixComponent.WixComponentItem item )
 		{
 			string type = item.ElementType;
-			string group = type;
 			int imageIndex = this.subcomponentImageList.Images.IndexOfKey( type );
 
-			ListViewItem listViewItem = new ListViewItem( new string[] { item.Id, type }, imageIndex, this.subcomponentListView.Groups[group] );
+			ListViewItem listViewItem = new ListViewItem( new string[] { item.Id, type }, imageIndex, this.subcomponentListView.Groups[type] );
 
             listViewItem.Tag = item;
 
