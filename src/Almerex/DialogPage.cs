@@ -8,10 +8,10 @@ using System.ComponentModel.Design;
 
 namespace Almerex
 {
-    public class DialogPage : UserControl, Almerex.Design.IElementPage
+    public class DialogPage : UserControl, IElementPage
     {
         ToolStripButton _selectedToolboxButton;
-        Almerex.Design.WixDialogDesignerForm _designer;
+        WixDialogDesignerForm _designer;
 
         IComponentChangeService _changeService;
         ISelectionService _selectionService;
@@ -20,9 +20,9 @@ namespace Almerex
         ControlConditionList _conditionsView;
         ControlActionList _actionsView;
         ControlSubscriptionList _subscriptionsView;
-        Almerex.Design.IWixDesignerHost _events;
+        IWixDesignerHost _events;
 
-        Almerex.Design.WixDialog _dialog;
+        WixDialog _dialog;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -1744,7 +1744,7 @@ namespace Almerex
             base.Dispose();
         }
 
-        public DialogPage(Almerex.Design.IWixDesignerHost events) : this()
+        public DialogPage(IWixDesignerHost events) : this()
         {
             _events = events;
             _designer = new WixDialogDesignerForm(events, ApplicationSettings.Options.GridSize);
