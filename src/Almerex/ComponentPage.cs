@@ -128,7 +128,7 @@ namespace Almerex
 			}
 			else if( wixElement is WixComponent.WixComponentItem )
 			{
-				ListViewItem item = this.FindItemWithTag( ( WixComponent.WixComponentItem ) wixElement );
+				ListViewItem item = this.FindItemWithTag( wixElement );
 
 				if( null != item )
 				{
@@ -182,10 +182,9 @@ namespace Almerex
 		void AddSubComponent( WixComponent.WixComponentItem item )
 		{
 			string type = item.ElementType;
-			string group = type;
 			int imageIndex = this.subcomponentImageList.Images.IndexOfKey( type );
 
-			ListViewItem listViewItem = new ListViewItem( new string[] { item.Id, type }, imageIndex, this.subcomponentListView.Groups[group] );
+			ListViewItem listViewItem = new ListViewItem( new string[] { item.Id, type }, imageIndex, this.subcomponentListView.Groups[type] );
 
             listViewItem.Tag = item;
 
@@ -225,7 +224,7 @@ namespace Almerex
 
 		public void MergeMenu( MenuStrip appMenu )
 		{
-			bool didMerge = ToolStripManager.Merge( this.pageMenu, appMenu );
+			ToolStripManager.Merge( this.pageMenu, appMenu );
 		}
 
 		private void newFileMenuItem_Click( object sender, EventArgs e )
