@@ -20,7 +20,7 @@ namespace Almerex
 		protected override WixError AddNew(Wix project)
 		{
 			int number = FirstCustomError;
-			foreach (WixError error in ((WixContainer)project)[typeof(WixError)])
+			foreach (WixError error in project[typeof(WixError)])
 			{
 				int used;
 				if (int.TryParse(error.Id, out used) && used >= number)

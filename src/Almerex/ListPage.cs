@@ -418,7 +418,7 @@ namespace Almerex
             this.ItemListView.Items.Clear();
 
             // add all tags
-            foreach (Filter element in ((WixContainer)_project)[typeof(Filter)])
+            foreach (Filter element in _project[typeof(Filter)])
             {
                 this.AddToList(element);
             }
@@ -440,7 +440,7 @@ namespace Almerex
 
             Filter element = this.AddNew(_project);
 
-            ((WixContainer)_project).Add((IComponent)element);
+            _project.Add(element);
 
             ListViewItem item = this.FindItemWithTag(element);
             item.Selected = true;
