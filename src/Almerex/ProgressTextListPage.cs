@@ -30,7 +30,7 @@ namespace Almerex
 
         protected override WixProgressText AddNew(Wix project)
         {
-            return new WixProgressText(new global::Almerex.Design.Serialize.ProgressText() { Action = "(none)", Template = null, Value = "TODO: Specify the progress message." }, project);
+            return new WixProgressText(new Almerex.Design.Serialize.ProgressText() { Action = "(none)", Template = null, Value = "TODO: Specify the progress message." }, project);
         }
     }
 }
