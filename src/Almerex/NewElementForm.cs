@@ -107,7 +107,7 @@ namespace Almerex
 			IElementTemplatePropertyPage page = _pages[index];
 
 			// The pages read the project through the element: a container (feature) itself, else the project.
-			Control control = page.Load((_element as WixContainer) ?? (WixElement)_element.Project);
+			Control control = page.Load((_element as WixContainer) ?? _element.Project);
 			control.Location = this.templateList.Location;
 			this.templateList.Visible = false;
 			this.pagePanel.Controls.Add(control);

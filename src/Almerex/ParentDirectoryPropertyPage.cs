@@ -70,7 +70,7 @@ namespace Almerex.Templates.Wizards
         Control IElementTemplatePropertyPage.Load(WixElement element)
         {
             treeView1.Nodes.Clear();
-            foreach (WixDirectory rootDirectory in ((WixContainer)element).Project.RootDirectories)
+            foreach (WixDirectory rootDirectory in element.Project.RootDirectories)
             {
                 this.AddDirectoryNode(rootDirectory, treeView1.Nodes);
             }
