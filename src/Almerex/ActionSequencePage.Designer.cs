@@ -37,7 +37,7 @@ namespace Almerex
 		{
 			foreach(ListViewItem item in ItemListView.Items)
 				if (item.Tag == element)
-					return item as ListViewItem;
+					return item;
 
 			return null;
 		}
