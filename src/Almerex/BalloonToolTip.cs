@@ -36,7 +36,7 @@ namespace Almerex
         public const int TTM_SETMAXTIPWIDTH = (0x0400 + 24);
         public const int TTM_SETTITLE = (0x0400 + 33);
         public const int TTM_POPUP = (0x0400 + 34);
-        public const int TTM_SETWINDOWTHEME = unchecked((int)0x200B);
+        public const int TTM_SETWINDOWTHEME = 0x200B;
         public static readonly IntPtr HWND_TOPMOST = new IntPtr(-1);
 
         public const int SWP_NOSIZE = 1;
