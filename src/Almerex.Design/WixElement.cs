@@ -241,8 +241,7 @@ namespace Almerex.Design
 		/// <summary>The data list a new child's data is added to (null: the data is not kept).</summary>
 		protected internal virtual IList DataListFor(WixElement child)
 		{
-			IList items = DataItems;
-			return items;
+			return DataItems;
 		}
 
 		/// <summary>The Items list of this element's data, if any.</summary>
