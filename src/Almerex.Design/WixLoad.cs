@@ -153,8 +153,8 @@ namespace Almerex.Design
 					S.FeatureRef featureRef = (S.FeatureRef)item;
 					QueueReference(typeof(S.Feature), featureRef.Id, delegate (WixElement target)
 					{
-						WixFeature children = new WixFeature(new S.Feature { Items = featureRef.Items }, this, false);
-						Adopt((WixContainer)target, children, featureRef.Items, section);
+						WixFeature holder = new WixFeature(new S.Feature { Items = featureRef.Items }, this, false);
+						Adopt((WixContainer)target, holder, featureRef.Items, section);
 					}, null);
 				}
 				else if (item is S.DirectoryRef)
@@ -162,8 +162,8 @@ namespace Almerex.Design
 					S.DirectoryRef directoryRef = (S.DirectoryRef)item;
 					QueueReference(typeof(S.Directory), directoryRef.Id, delegate (WixElement target)
 					{
-						WixDirectory children = new WixDirectory(new S.Directory { Items = directoryRef.Items }, this, false);
-						Adopt((WixContainer)target, children, directoryRef.Items, section);
+						WixDirectory holder = new WixDirectory(new S.Directory { Items = directoryRef.Items }, this, false);
+						Adopt((WixContainer)target, holder, directoryRef.Items, section);
 					}, null);
 				}
 				else if (item is S.DialogRef)
