@@ -163,8 +163,8 @@ namespace Almerex.Design.Serialize
 			{
 				attribute.WriteTo(writer);
 			}
-			XmlSerializerNamespaces none = new XmlSerializerNamespaces();
-			none.Add("", Xmlns.Wix);
+			XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
+			namespaces.Add("", Xmlns.Wix);
 			foreach (object item in Items)
 			{
 				XmlElement element = item as XmlElement;
@@ -175,7 +175,7 @@ namespace Almerex.Design.Serialize
 				else
 				{
 					string name = item is Custom ? "Custom" : item is Show ? "Show" : ((ActionSequenceType)item).Name;
-					GetSerializer(item.GetType(), name).Serialize(writer, item, none);
+					GetSerializer(item.GetType(), name).Serialize(writer, item, namespaces);
 				}
 			}
 		}
