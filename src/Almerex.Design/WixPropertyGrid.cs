@@ -23,13 +23,13 @@ namespace Almerex.Design
             _styles.Add("DialogFont", SystemFonts.DialogFont);
             _styles.Add("DefaultFont", SystemFonts.DefaultFont);
 
-            FieldInfo info = typeof(PropertyGrid).GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (null != info) // Mono's PropertyGrid has no gridView and drops a rejected value's message: RejectedValueProvider shows it.
+            FieldInfo gridViewInfo = typeof(PropertyGrid).GetField("gridView", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (null != gridViewInfo) // Mono's PropertyGrid has no gridView and drops a rejected value's message: RejectedValueProvider shows it.
             {
-                object value = info.GetValue(this);
+                object gridView = gridViewInfo.GetValue(this);
 
-                FieldInfo info2 = info.FieldType.GetField("serviceProvider", BindingFlags.Instance | BindingFlags.NonPublic);
-                info2.SetValue(value, this);
+                FieldInfo serviceProviderInfo = gridViewInfo.FieldType.GetField("serviceProvider", BindingFlags.Instance | BindingFlags.NonPublic);
+                serviceProviderInfo.SetValue(gridView, this);
             }
             else
             {
