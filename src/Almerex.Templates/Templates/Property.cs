@@ -17,7 +17,7 @@ namespace Almerex.Templates
 
         public override void AddToProject(WixProperties project, WixElement newElement)
         {
-            ((WixContainer)project.Project).Add(newElement);
+            project.Project.Add(newElement);
         }
     }
 }
