@@ -76,7 +76,7 @@ namespace Almerex.Templates.Wizards
         {
             this.treeView1.Nodes[0].Nodes.Clear();
 
-            foreach (Almerex.Design.WixFeature feature in ((Almerex.Design.WixContainer)element).Project.RootFeatures)
+            foreach (Almerex.Design.WixFeature feature in element.Project.RootFeatures)
             {
                 this.AddFeatureNode(feature, this.treeView1.Nodes[0].Nodes);
             }
