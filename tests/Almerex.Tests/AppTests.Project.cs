@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Almerex.Tests
 {
-	/// <summary>Features and Project explorers, feature and component pages, property grid (jobs 6-9, 15).</summary>
+	/// <summary>Features and Project explorers, feature and component pages, property grid.</summary>
 	public partial class AppTests
 	{
 		const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
