@@ -150,7 +150,7 @@ namespace Almerex.Tests
 
 				// Activating a Show action opens its dialog's page.
 				list.Items[0].Selected = true;
-				Invoke(page, "ItemListView_ItemActivate", list, System.EventArgs.Empty);
+				Invoke(page, "ItemListView_ItemActivate", list, EventArgs.Empty);
 				DockControl dialogPage = app.Field<SandDockManager>("documentManager").ActiveTabbedDocument;
 				Assert.Equal("WelcomeDlg", ((WixDialog)dialogPage.Tag).Id);
 				dialogPage.Close(); // its designer's form would take the harness's answer
