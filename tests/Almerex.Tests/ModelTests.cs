@@ -309,7 +309,7 @@ namespace Almerex.Tests
 				stream.Position = 0;
 				data = formatter.Deserialize(stream);
 				WixElement copy = (WixElement)Activator.CreateInstance(type, data, wix);
-				((WixContainer)(original.Parent)).Add(copy);
+				((WixContainer)original.Parent).Add(copy);
 				Assert.NotEqual(original.Id, copy.Id);
 				Func<WixElement, string> withoutIds = e => System.Text.RegularExpressions.Regex.Replace(Wix.ConvertToXml(e.Serialize()), " Id=\"[^\"]*\"", "");
 				Assert.Equal(withoutIds(original), withoutIds(copy));
