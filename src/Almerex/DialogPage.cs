@@ -46,7 +46,7 @@ namespace Almerex
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.panelToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.buttonToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.checkoxToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.checkboxToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.comboboxToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.editToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.groupboxToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -231,7 +231,7 @@ namespace Almerex
             this.toolStripSeparator1,
             this.panelToolStripButton,
             this.buttonToolStripButton,
-            this.checkoxToolStripButton,
+            this.checkboxToolStripButton,
             this.comboboxToolStripButton,
             this.editToolStripButton,
             this.groupboxToolStripButton,
@@ -299,17 +299,17 @@ namespace Almerex
             this.buttonToolStripButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.controlToolbox_MouseDown);
             this.buttonToolStripButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.controlToolbox_MouseMove);
             // 
-            // checkoxToolStripButton
+            // checkboxToolStripButton
             // 
-            this.checkoxToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.checkoxToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("checkoxToolStripButton.Image")));
-            this.checkoxToolStripButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.checkoxToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.checkoxToolStripButton.Margin = new System.Windows.Forms.Padding(3, 1, 3, 1);
-            this.checkoxToolStripButton.Name = "checkoxToolStripButton";
-            this.checkoxToolStripButton.Text = "CheckBox";
-            this.checkoxToolStripButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.controlToolbox_MouseDown);
-            this.checkoxToolStripButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.controlToolbox_MouseMove);
+            this.checkboxToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.checkboxToolStripButton.Image = ((System.Drawing.Image)(resources.GetObject("checkboxToolStripButton.Image")));
+            this.checkboxToolStripButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.checkboxToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.checkboxToolStripButton.Margin = new System.Windows.Forms.Padding(3, 1, 3, 1);
+            this.checkboxToolStripButton.Name = "checkboxToolStripButton";
+            this.checkboxToolStripButton.Text = "CheckBox";
+            this.checkboxToolStripButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.controlToolbox_MouseDown);
+            this.checkboxToolStripButton.MouseMove += new System.Windows.Forms.MouseEventHandler(this.controlToolbox_MouseMove);
             // 
             // comboboxToolStripButton
             // 
@@ -1578,7 +1578,7 @@ namespace Almerex
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton panelToolStripButton;
         private System.Windows.Forms.ToolStripButton buttonToolStripButton;
-        private System.Windows.Forms.ToolStripButton checkoxToolStripButton;
+        private System.Windows.Forms.ToolStripButton checkboxToolStripButton;
         private System.Windows.Forms.ToolStripButton comboboxToolStripButton;
         private System.Windows.Forms.ToolStripButton editToolStripButton;
         private System.Windows.Forms.ToolStripButton groupboxToolStripButton;
