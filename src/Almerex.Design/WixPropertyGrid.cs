@@ -40,7 +40,7 @@ namespace Almerex.Design
             }
         }
 
-        internal void CreateTootip(Form form)
+        internal void CreateTooltip(Form form)
         {
             _gridValidationTooltip = new BalloonToolTip(this, this);
         }

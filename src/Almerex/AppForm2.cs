@@ -256,7 +256,7 @@ namespace Almerex
             templateService.AddTemplate(new Almerex.Templates.Property());
             templateService.AddTemplate(new Almerex.Templates.Merge());
 
-            propertyGrid.CreateTootip(this);
+            propertyGrid.CreateTooltip(this);
         }
 
         #region UI Callbacks and Members
