@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Almerex.Tests
 {
-	/// <summary>The file jobs: start, new, open (with a reference to another file's fragment), save, source, fragments, options, window.</summary>
+	/// <summary>The file tasks: start, new, open (with a reference to another file's fragment), save, source, fragments, options, window.</summary>
 	public partial class AppTests
 	{
 		/// <summary>A temp folder with copies of the samples (Sample.wxs refers to Fragment.wxs).</summary>

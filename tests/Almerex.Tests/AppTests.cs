@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Almerex.Tests
 {
-	/// <summary>The jobs of the main window, driven as a user does.</summary>
+	/// <summary>The main window's tasks, driven as a user does.</summary>
 	public partial class AppTests
 	{
 		static string Data(string name)
