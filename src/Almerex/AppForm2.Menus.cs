@@ -18,6 +18,7 @@ namespace Almerex
 				_ownMenuItems = new Dictionary<ToolStripItemCollection, ToolStripItem[]>();
 				KeepMenuItems(appMenu.Items);
 			}
+			EnablePageMenus(false);
 			try
 			{
 				ToolStripManager.RevertMerge(appMenu);
@@ -29,6 +30,16 @@ namespace Almerex
 			{
 				own.Key.Clear();
 				own.Key.AddRange(own.Value);
+			}
+		}
+
+		/// <summary>Mono leaves the page's merged items owned by the page's hidden strips, and hands a shortcut key to an enabled
+		/// item of the window whether its strip is shown or not: those strips are enabled only while their items are merged.</summary>
+		private void EnablePageMenus(bool enabled)
+		{
+			foreach (ToolStripItem item in _ownMenuItems.SelectMany(o => o.Key.Cast<ToolStripItem>().Except(o.Value)))
+			{
+				item.Owner.Enabled = enabled;
 			}
 		}
 

@@ -396,6 +396,7 @@ namespace Almerex
                 documentManager.ActiveTabbedDocument.Controls[0] is IElementPage)
             {
                 ((IElementPage)(documentManager.ActiveTabbedDocument.Controls[0])).MergeMenu(appMenu);
+                EnablePageMenus(true);
             }
         }
 

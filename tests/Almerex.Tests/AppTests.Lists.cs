@@ -106,6 +106,16 @@ namespace Almerex.Tests
 				list.SelectedItems.Cast<ListViewItem>().Where(i => i.Text != "COMPANY").ToList().ForEach(i => i.Selected = false);
 				Edit(app, "Delete");
 				Assert.Equal(new[] { "Property1", "DefaultUIFont", "ALLUSERS" }, Rows(list));
+
+				// The Delete key goes to the shown page only, not to the selection of a page that isn't shown.
+				Edit(app, "Select All");
+				app.Call("uiTreeView_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(AppHarness.Node(app.Field<TreeView>("uiTreeView"), "Errors"), MouseButtons.Left, 2, 0, 0));
+				ListView errors = AppHarness.Find<ListView>(Page(app), l => true);
+				errors.Items[0].Selected = true;
+				Message delete = Message.Create(errors.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero); // WM_KEYDOWN
+				errors.PreProcessMessage(ref delete);
+				Assert.Empty(Rows(errors));
+				Assert.Equal(3, list.Items.Count);
 				app.Click("viewActionsToolStripMenuItem"); // a page that replaces Delete and Select All only
 				Assert.Contains(app.Field<ToolStripMenuItem>("editCopyMenuItem"), app.Field<ToolStripMenuItem>("editMenuItem").DropDownItems.Cast<ToolStripItem>());
 
