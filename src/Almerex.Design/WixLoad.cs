@@ -274,6 +274,7 @@ namespace Almerex.Design
 				}
 				RaiseInitialized();
 			}
+			RaiseInitialized();
 		}
 
 		/// <summary>Resolves the FeatureRefs and DirectoryRefs whose target is there, until none is left.</summary>

@@ -226,6 +226,8 @@ namespace Almerex.Tests
 
 			Assert.Equal(new[] { "Ext" }, added);
 			Assert.Equal("TARGETDIR", wix.Find<WixComponent>("Ext").Directory.Id);
+			wix.InsertFileFragments(library, Serialize.FragmentHelper.Load(library).Where(f => f.Id == "Unrelated").ToArray());
+			Assert.Equal(new[] { "Ext", "X" }, added); // a second insert announces only what it built
 			string saved = Path.Combine(_dir, "saved.wxs");
 			wix.Save(saved);
 			Assert.Contains("<Fragment Id=\"Lib\">", File.ReadAllText(saved));
